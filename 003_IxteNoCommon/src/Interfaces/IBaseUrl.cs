@@ -1,0 +1,7 @@
+namespace IxteNo.Common.Interfaces
+{
+    public interface IBaseUrl
+    {
+        string Get(string uri);
+    }
+}

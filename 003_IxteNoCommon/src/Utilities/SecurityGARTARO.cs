@@ -1,0 +1,24 @@
+using System;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Security.Cryptography;
+
+namespace IxteNo.Common.Utilities
+{
+    public class SecurityGARTARO
+    {
+        public static string Encrypt(string plainText, X509Certificate2 certificate)
+        {
+            var rsaSP = certificate.PublicKey.Key as RSACryptoServiceProvider;
+            byte[] encryptedText = rsaSP.Encrypt(Encoding.UTF8.GetBytes(plainText), false);
+            return Convert.ToBase64String(encryptedText);
+        }
+
+        public static string Encrypt(string plainText, byte[] certificateRaw)
+        {
+            var cert = new X509Certificate2(certificateRaw);
+            return Encrypt(plainText, cert);
+        }
+
+    }
+}

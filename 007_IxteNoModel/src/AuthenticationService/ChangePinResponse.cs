@@ -1,0 +1,13 @@
+using IxteNo.Model.Service;
+
+namespace IxteNo.Model.AuthenticationService
+{
+    public class ChangePinResponse
+    {
+        public Result Result { get; set; }
+
+        public string ProcessId { get; set; }
+
+        public string ErrorMessage { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxteNo.Model.AuthenticationService
+{
+    public class ResourceJwtResponse
+    {
+        public string JsonWebToken { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxteNo.Model.AuthorizationEntity
+{
+    public class Owner
+    {
+        public Citizen Citizen { get; set; }
+    }
+}

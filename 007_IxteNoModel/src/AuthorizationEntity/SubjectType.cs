@@ -1,0 +1,8 @@
+namespace IxteNo.Model.AuthorizationEntity
+{
+    public enum SubjectType
+    {
+        Citizen,
+        Entity
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxteNo.Model.AuthorizationService
+{
+    public class MarkAsReadAuthorizationRequest
+    {
+        public string authorizationNumber { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace IxteNo.Model.DigitalSignatureDocuments
+{
+    public enum NavigationFlow
+    {
+        Default,
+        DigitalSignatureFlow
+    }
+}

@@ -1,0 +1,9 @@
+namespace IxteNo.Model.Enum
+{
+    public enum ApiErrorType
+    {
+        NoError,
+        TimeOut,
+        NoInternetConnection
+    }
+}

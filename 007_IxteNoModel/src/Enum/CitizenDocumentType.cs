@@ -1,0 +1,7 @@
+namespace IxteNo.Model.Enum
+{
+    public enum CitizenDocumentType
+    {
+        CC = 1
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace IxteNo.Model.Enum
+{
+    public enum ConfirmSecurityCodeType
+    {
+        MobileNumber = 1,
+        CMDAccount = 2,
+        DigitalDocumentSignature = 3
+    }
+}

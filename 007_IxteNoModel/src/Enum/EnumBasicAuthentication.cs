@@ -1,0 +1,10 @@
+using System;
+
+namespace IxteNo.Model.Enum
+{
+    public enum EnumBasicAuthentication
+    {
+        Nordavan = 1,
+        DigitalSignature = 2
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace IxteNo.Model.Enum
+{
+    public enum EnumNormalAuthorizationType
+    {
+        DadosCC = 1,
+        CCSitPro = 2,
+        CCSitProCo = 3
+    }
+}

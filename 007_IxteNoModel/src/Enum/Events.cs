@@ -1,0 +1,9 @@
+namespace IxteNo.Model.Enum
+{
+    public enum Events
+    {
+        SmsRecieved,
+        TimeOut,
+        PushNotificationRecieved
+    }
+}

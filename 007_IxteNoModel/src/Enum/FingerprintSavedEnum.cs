@@ -1,0 +1,11 @@
+using System;
+
+namespace IxteNo.Model.Enum
+{
+    public enum FingerprintSavedEnum
+    {
+        INVALID = 0,
+        YES = 1,
+        NO = 2
+    }
+}

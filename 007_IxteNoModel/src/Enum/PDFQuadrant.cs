@@ -1,0 +1,12 @@
+using System;
+
+namespace IxteNo.Model.Enum
+{
+    public enum PDFQuadrant
+    {
+        First = 1,
+        Second = 2,
+        Third = 3,
+        Fourth = 4
+    }
+}

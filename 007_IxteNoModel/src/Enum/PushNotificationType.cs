@@ -1,0 +1,11 @@
+using System;
+
+namespace IxteNo.Model.Enum
+{
+    public enum PushNotificationType
+    {
+        Invalid = 0,
+        OtpCode = 1,
+        Authorization = 2
+    }
+}

@@ -1,0 +1,8 @@
+namespace IxteNo.Model.JoinToCMDEntity
+{
+    public class CitizenAttribute
+    {
+        public string name { get; set; }
+        public string value { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxteNo.Model.Service
+{
+    public class CreateAppRegistrationInfo
+    {
+        public CreateAppRegistrationResult CreateAppRegistrationResult { get; set; }
+    }
+}

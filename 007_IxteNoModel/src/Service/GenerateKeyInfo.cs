@@ -1,0 +1,7 @@
+namespace IxteNo.Model.Service
+{
+    public class GenerateKeyInfo
+    {
+        public GenerateKeyResult GenerateKeyResult { get; set; }
+    }
+}

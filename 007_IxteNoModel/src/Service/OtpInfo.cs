@@ -1,0 +1,7 @@
+namespace IxteNo.Model.Service
+{
+    public class OtpInfo
+    {
+        public OtpResult OtpResult { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxteNo.Model.Service
+{
+    public class ValidateOtpInfo
+    {
+        public ValidateOtpResult ValidateOtpResult { get; set; }
+    }
+}
