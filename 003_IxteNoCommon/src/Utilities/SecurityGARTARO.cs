@@ -9,8 +9,8 @@ namespace IxteNo.Common.Utilities
     {
         public static string Encrypt(string plainText, X509Certificate2 certificate)
         {
-            var rsaSP = certificate.PublicKey.Key as RSACryptoServiceProvider;
-            byte[] encryptedText = rsaSP.Encrypt(Encoding.UTF8.GetBytes(plainText), false);
+            var rsaSP = certificate.GetRSAPublicKey();
+            byte[] encryptedText = rsaSP.Encrypt(Encoding.UTF8.GetBytes(plainText), RSAEncryptionPadding.Pkcs1);
             return Convert.ToBase64String(encryptedText);
         }
 

@@ -3,6 +3,13 @@ namespace IxteNo.Model.DigitalSignatureDocuments
     public enum NavigationFlow
     {
         Default,
-        DigitalSignatureFlow
+        DigitalSignatureFlow,
+        Common = Default,
+        DigitalSignature = DigitalSignatureFlow,
+        DigitalSignatureDocument,
+        DocumentsDigitalSignatures,
+        FromMenu,
+        SignatureDocuments,
+        TemporaryAccessDigitalDocuments
     }
 }

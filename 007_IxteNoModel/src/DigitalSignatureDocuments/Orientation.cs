@@ -4,6 +4,8 @@ namespace IxteNo.Model.DigitalSignatureDocuments
     {
         Vertical = 1,
         Horizontal = 2,
-        Square = 3
+        Square = 3,
+        Portrait = Vertical,
+        Landscape = Horizontal
     }
 }

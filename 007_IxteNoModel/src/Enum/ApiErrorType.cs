@@ -4,6 +4,10 @@ namespace IxteNo.Model.Enum
     {
         NoError,
         TimeOut,
-        NoInternetConnection
+        NoInternetConnection,
+        Timeout = TimeOut,
+        NoNetwork = NoInternetConnection,
+        BlockedUser,
+        ExceedLivenessTokenAmount
     }
 }

@@ -2,6 +2,6 @@ namespace IxteNo.Model.Enum
 {
     public enum CitizenDocumentType
     {
-        CC = 1
+        CitizenIdentificationCard = 1
     }
 }

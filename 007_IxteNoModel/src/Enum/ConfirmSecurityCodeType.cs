@@ -6,6 +6,10 @@ namespace IxteNo.Model.Enum
     {
         MobileNumber = 1,
         CMDAccount = 2,
-        DigitalDocumentSignature = 3
+        DigitalDocumentSignature = 3,
+        ValidateMobileNumber = MobileNumber,
+        BiometricId = MobileNumber,
+        CitizenCard = CMDAccount,
+        DigitalSignature = DigitalDocumentSignature
     }
 }

@@ -6,6 +6,9 @@ namespace IxteNo.Model.Enum
     {
         DadosCC = 1,
         CCSitPro = 2,
-        CCSitProCo = 3
+        CCSitProCo = 3,
+        ALL_ATTRIBUTES = 4,
+        ALL_ATTRIBUTES_NATIONAL = 5,
+        PERSONAL_ATTRIBUTES = 6
     }
 }

@@ -33,6 +33,30 @@ namespace IxteNo.Model.Enum
         SelfieCompareCCMaxTries = 19,
         SelfieCompareIRNMaxTries = 20,
         FailedPhotoCompareCCIRN = 21,
-        FailedSelfieFacemapCompare = 22
+        FailedSelfieFacemapCompare = 22,
+
+        BlockedUser = 23,
+        CardDateExpired = 24,
+        CardExpired = 25,
+        CardReaderDisabled2 = 26,
+        CardReaderDisconnected = 27,
+        DataMismatch = 28,
+        DifferentIdCivilData = 29,
+        ExceedLivenessAttempts = 30,
+        ExceedLivenessTokenAmount = 31,
+        FailedToConfirmIdCivilData = 32,
+        FailedToCreateCMD = 33,
+        FailedToObtainCardData = 34,
+        FailedToValidateCMDNice = 35,
+        FailedToValidateIdCivilData = 36,
+        GeneralFailure = 37,
+        InvalidBiometricData = 38,
+        InvalidCardBlocked = 39,
+        InvalidCardExpired = 40,
+        InvalidNiss = 41,
+        LocalOrTimeOut = 42,
+        NotSpecified = 43,
+        UnauthorizedUser = 44,
+        VICRequestError = 45
     }
 }

@@ -4,6 +4,12 @@ namespace IxteNo.Model.Enum
     {
         SmsRecieved,
         TimeOut,
-        PushNotificationRecieved
+        PushNotificationRecieved,
+        OnReceivedSms = SmsRecieved,
+        RetrieveSmsSuccessfull = SmsRecieved,
+        OtpCode = SmsRecieved,
+        ErrorEventSmsRetriever = TimeOut,
+        RetrievePushNotificationSuccessfull = PushNotificationRecieved,
+        ChangeIsAuthorizeAssinaturaMessage = PushNotificationRecieved
     }
 }

@@ -6,6 +6,8 @@ namespace IxteNo.Model.Enum
     {
         INVALID = 0,
         YES = 1,
-        NO = 2
+        NO = 2,
+        Saved = 3,
+        WithFingerprint = Saved
     }
 }

@@ -7,6 +7,10 @@ namespace IxteNo.Model.Enum
         First = 1,
         Second = 2,
         Third = 3,
-        Fourth = 4
+        Fourth = 4,
+        TopLeft = 5,
+        TopRigth = 6,
+        BottomLeft = 7,
+        BottomRigth = 8
     }
 }

@@ -6,6 +6,10 @@ namespace IxteNo.Model.Enum
     {
         Invalid = 0,
         OtpCode = 1,
-        Authorization = 2
+        Authorization = 2,
+        OnlineOtp = OtpCode,
+        Authentication = OtpCode,
+        SignatureCC = Authorization,
+        Local = 3
     }
 }

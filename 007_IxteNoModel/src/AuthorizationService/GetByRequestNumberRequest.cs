@@ -1,0 +1,7 @@
+namespace IxteNo.Model.AuthorizationService
+{
+    public class GetByRequestNumberRequest
+    {
+        public string requestNumber { get; set; }
+    }
+}

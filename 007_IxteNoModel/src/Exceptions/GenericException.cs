@@ -1,0 +1,15 @@
+using System;
+
+namespace IxteNo.Model.Exceptions
+{
+    public class GenericException : Exception
+    {
+        public GenericException(string message) : base(message)
+        {
+        }
+
+        public GenericException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxteNo.Model.Geral
+{
+    public enum StatusCode
+    {
+        DefaultInternalServerError = 500
+    }
+}

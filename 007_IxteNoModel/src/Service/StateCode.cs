@@ -1,0 +1,7 @@
+namespace IxteNo.Model.Service
+{
+    public enum StateCode
+    {
+        Unauthorized = 401
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for ZXing.Net.Mobile (not served): the scanning options that a scanner view is given.
+using System.Collections.Generic;
+
+namespace ZXing.Mobile
+{
+    public class MobileBarcodeScanningOptions
+    {
+        public List<BarcodeFormat> PossibleFormats { get; set; } = new List<BarcodeFormat>();
+
+        public bool TryHarder { get; set; }
+    }
+}
