@@ -157,11 +157,11 @@ namespace IxteNo.Business.Management
 
         public void RemoveFailedAttempts()
         {
-            Miscellaneous miscellaneous = new Miscellaneous
-            {
-                FailedAttemptsPin = 0,
-                IsBlocked = false,
-            };
+            Miscellaneous miscellaneous = Get();
+            if (miscellaneous == null) return;
+            miscellaneous.FailedAttemptsPin = 0;
+            miscellaneous.IsBlocked = false;
+            miscellaneousData.Update(miscellaneous);
         }
 
         public int Update(Miscellaneous miscellaneous)

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using IxteNo.Model.Service;
-using IxteNo.Model.Resolver;
 using IxteNo.DataClient.Clients;
 using IxteNo.Data.Components.Repository;
 using Plugin.DeviceInfo;
@@ -9,7 +8,6 @@ using IxteNo.Model.AuthenticationService;
 using IxteNo.Common.Generator;
 using IxteNo.Model.Entity;
 using IxteNo.Data.Components.Credentials;
-using IxteNo.Model.JsonWebToken;
 
 namespace IxteNo.Business.Management
 {

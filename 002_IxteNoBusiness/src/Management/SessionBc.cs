@@ -5,7 +5,6 @@ using IxteNo.Model.Entity;
 using IxteNo.Model.Service;
 using Xamarin.Forms;
 using IxteNo.Model.Geral;
-using IxteNo.Common.Helpers;
 using System.Linq;
 
 namespace IxteNo.Business.Management

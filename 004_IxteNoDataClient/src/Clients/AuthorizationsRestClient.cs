@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using IxteNo.DataClient.Core;
 using IxteNo.Model.AuthorizationService;
-using IxteNo.Model.Error;
 using IxteNo.Model.Service;
 using System;
 

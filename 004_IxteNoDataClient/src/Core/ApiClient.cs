@@ -28,7 +28,7 @@ namespace IxteNo.DataClient.Core
             this.HttpClient = HttpClientFactory.Get(apiClientConfig.Requester,
                 () =>
                 {
-                    var handler = new HttpClientHandler()
+                    var handler = new ServerUrlHandler()
                     {
                         ServerCertificateCustomValidationCallback = ValidateServerCertificate,
                     };
@@ -65,7 +65,7 @@ namespace IxteNo.DataClient.Core
             this.HttpClient = HttpClientFactory.Get(apiClientConfig.Requester,
                 () =>
                 {
-                    var handler = new HttpClientHandler()
+                    var handler = new ServerUrlHandler()
                     {
                         ServerCertificateCustomValidationCallback = ValidateServerCertificate,
                     };
@@ -105,7 +105,7 @@ namespace IxteNo.DataClient.Core
             this.HttpClient = HttpClientFactory.Get(apiClientConfig.Requester,
                 () =>
                 {
-                    var handler = new HttpClientHandler()
+                    var handler = new ServerUrlHandler()
                     {
                         ServerCertificateCustomValidationCallback = ValidateServerCertificate,
                     };

@@ -1,7 +1,6 @@
 using System.Net.Http;
 using System.Net.Http.Headers;
 using IxteNo.Model.Enum;
-using IxteNo.Model.JWT.Service;
 using IxteNo.Model.Service;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

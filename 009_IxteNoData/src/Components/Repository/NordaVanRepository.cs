@@ -1,0 +1,9 @@
+using IxteNo.Data.Context;
+using IxteNo.Model.NordaVanEntity;
+
+namespace IxteNo.Data.Components.Repository
+{
+    public class NordaVanRepository : DataContext<NordaVan>
+    {
+    }
+}

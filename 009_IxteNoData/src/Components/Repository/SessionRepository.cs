@@ -1,0 +1,9 @@
+using IxteNo.Data.Context;
+using IxteNo.Model.Entity;
+
+namespace IxteNo.Data.Components.Repository
+{
+    public class SessionRepository : DataContext<Session>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxteNo.Data.Interfaces.Repository
+{
+    public interface IClipboardService
+    {
+        void CopyToClipboard(string text);
+    }
+}

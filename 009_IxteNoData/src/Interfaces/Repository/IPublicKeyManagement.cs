@@ -1,0 +1,7 @@
+namespace IxteNo.Data.Interfaces.Repository
+{
+    public interface IPublicKeyManagement
+    {
+        void GeneratePublicKey();
+    }
+}

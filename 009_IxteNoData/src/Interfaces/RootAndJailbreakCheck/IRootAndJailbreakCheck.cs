@@ -1,0 +1,8 @@
+namespace IxteNo.Data.Interfaces.RootAndJailbreakCheck
+{
+    public interface IRootAndJailbreakCheck
+    {
+        bool IsRootedOrJailbroken();
+        void CloseApplication();
+    }
+}
