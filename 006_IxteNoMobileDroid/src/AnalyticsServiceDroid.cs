@@ -1,20 +1,23 @@
 using System.Collections.Generic;
 using Android.OS;
 using Firebase.Analytics;
+using IxteNo.Mobile.Interfaces;
 using Xamarin.Forms;
+
+[assembly: Dependency(typeof(IxteNo.Mobile.Droid.AnalyticsServiceDroid))]
 
 namespace IxteNo.Mobile.Droid
 {
-    public class AnalyticsServiceDroid
+    public class AnalyticsServiceDroid : IAnalyticsService
     {
-        public void SendEvent(string eventId)
+        public void LogEvent(string eventId)
         {
-            SendEvent(eventId, (IDictionary<string, string>)null);
+            LogEvent(eventId, (IDictionary<string, string>)null);
         }
 
-        public void SendEvent(string eventId, string paramName, string value)
+        public void LogEvent(string eventId, string paramName, string value)
         {
-            SendEvent(eventId, new Dictionary<string, string>
+            LogEvent(eventId, new Dictionary<string, string>
       {
         {
           paramName,
@@ -23,7 +26,7 @@ namespace IxteNo.Mobile.Droid
       });
         }
 
-        public void SendEvent(string eventId, IDictionary<string, string> parameters)
+        public void LogEvent(string eventId, IDictionary<string, string> parameters)
         {
             FirebaseAnalytics instance = FirebaseAnalytics.GetInstance(Forms.Context);
             if (parameters == null)

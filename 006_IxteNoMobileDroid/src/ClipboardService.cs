@@ -1,5 +1,7 @@
 using IxteNo.Data.Interfaces.Repository;
 
+[assembly: Xamarin.Forms.Dependency(typeof(IxteNo.Mobile.Droid.ClipboardService))]
+
 namespace IxteNo.Mobile.Droid
 {
     public class ClipboardService : IClipboardService

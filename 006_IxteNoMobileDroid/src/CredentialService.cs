@@ -5,6 +5,8 @@ using Xamarin.Auth;
 using System.Linq;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(IxteNo.Mobile.Droid.CredentialService))]
+
 namespace IxteNo.Mobile.Droid
 {
     public class CredentialService : ICredentialService

@@ -20,6 +20,8 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using IxteNo.Mobile.Droid;
 
+[assembly: Xamarin.Forms.Dependency(typeof(IxteNo.Mobile.Droid.DigitalSignature))]
+
 namespace IxteNo.Mobile.Droid
 {
     public class DigitalSignature : IDigitalSignature
@@ -47,8 +49,8 @@ namespace IxteNo.Mobile.Droid
 
         private static readonly byte[] _sha256SigPrefix;
 
-        private iTextSharp.text.Font FontSignBold => new iTextSharp.text.Font(Font.FontFamily.HELVETICA, 8, Font.BOLD);
-        private iTextSharp.text.Font FontSign => new iTextSharp.text.Font(Font.FontFamily.HELVETICA, 8, Font.NORMAL);
+        private iTextSharp.text.Font FontSignBold => new iTextSharp.text.Font(Font.HELVETICA, 8, Font.BOLD);
+        private iTextSharp.text.Font FontSign => new iTextSharp.text.Font(Font.HELVETICA, 8, Font.NORMAL);
 
         public ExternalSignature PreparePdfToSign(DigitalSignatureDocumentsSettings digitalSignatureDocumentsSettings)
         {
@@ -80,14 +82,14 @@ namespace IxteNo.Mobile.Droid
             apperanceConfig.ValidConfiguration();
 
             var appearance = GetApperanceSignature(apperanceConfig, digitalSignatureDocumentsSettings.PDFQuadrant);
-            appearance.SetCrypto(null, certificateChain.ToArray(), null, PdfSignatureAppearance.SELF_SIGNED);
+            appearance.SetCrypto(null, certificateChain.ToArray(), null, PdfSignatureAppearance.SelfSigned);
 
             return CalculatePreSign(appearance, certificateChain, destFile);
         }
 
         private ExternalSignature CalculatePreSign(PdfSignatureAppearance appearance, List<X509Certificate> certificateChain, MemoryStream destFile)
         {
-            appearance.CryptoDictionary = new PdfSignature(PdfName.ADOBE_PPKLITE, PdfName.ADBE_PKCS7_DETACHED)
+            appearance.CryptoDictionary = new PdfSignature(PdfName.AdobePpklite, PdfName.AdbePkcs7Detached)
             {
                 Reason = appearance.Reason,
                 Location = appearance.Location,
@@ -95,18 +97,18 @@ namespace IxteNo.Mobile.Droid
                 Date = new PdfDate(appearance.SignDate)
             };
 
-            appearance.PreClose(new Hashtable { [PdfName.CONTENTS] = EstimatedSize * 2 + 2 });
+            appearance.PreClose(new System.util.NullValueDictionary<PdfName, int> { [PdfName.Contents] = EstimatedSize * 2 + 2 });
 
-            PdfPKCS7 pdfPKCS7 = new PdfPKCS7(null, certificateChain.ToArray(), null, HASH_ALGORITHM, false);
+            PdfPkcs7 pdfPKCS7 = new PdfPkcs7(null, certificateChain.ToArray(), null, HASH_ALGORITHM, false);
 
             byte[] docBytes = ConverteStreamToByteArray(appearance.RangeStream);
             byte[] firstDigest = DigestUtilities.CalculateDigest(HASH_ALGORITHM, docBytes);
-            byte[] authenticatedAttributes = pdfPKCS7.GetAuthenticatedAttributeBytes(firstDigest, appearance.SignDate, null);
+            byte[] authenticatedAttributes = PdfPkcs7.GetAuthenticatedAttributeBytes(firstDigest, appearance.SignDate, null);
             byte[] secondDigest = DigestUtilities.CalculateDigest(HASH_ALGORITHM, authenticatedAttributes);
             byte[] signatureAttributes = _sha256SigPrefix.Concat(secondDigest).ToArray();
 
             PdfDictionary pdfDictionary = new PdfDictionary();
-            pdfDictionary.Put(PdfName.CONTENTS, new PdfString(new byte[EstimatedSize]).SetHexWriting(true));
+            pdfDictionary.Put(PdfName.Contents, new PdfString(new byte[EstimatedSize]).SetHexWriting(true));
             appearance.Close(pdfDictionary);
 
             return new ExternalSignature()
@@ -174,9 +176,9 @@ namespace IxteNo.Mobile.Droid
             PdfReader pdfReader = new PdfReader(externalSignature.DocumentData);
             MemoryStream pdfSigned = new MemoryStream(externalSignature.DocumentData.Length);
             Stream destPDFSigned = pdfSigned;
-            PdfPKCS7 pdfPKCS7 = new PdfPKCS7(null, externalSignature.CertificateChain.ToX509Certificate().ToList().ToArray(), null, HASH_ALGORITHM, false);
+            PdfPkcs7 pdfPKCS7 = new PdfPkcs7(null, externalSignature.CertificateChain.ToX509Certificate().ToList().ToArray(), null, HASH_ALGORITHM, false);
             pdfPKCS7.SetExternalDigest(externalSignature.FirstDigest, null, ENCRYPTION_ALGORITHM);
-            byte[] encodedPkcS7 = pdfPKCS7.GetEncodedPKCS7(externalSignature.SecondDigest, externalSignature.SignedDateTime, null, null);
+            byte[] encodedPkcS7 = pdfPKCS7.GetEncodedPkcs7(externalSignature.SecondDigest, externalSignature.SignedDateTime, null, null);
 
             DocumentDeferred(pdfReader, externalSignature.FieldName, destPDFSigned, encodedPkcS7);
 
@@ -197,7 +199,7 @@ namespace IxteNo.Mobile.Droid
                 throw new DocumentException("Not the last signature");
             }
 
-            PdfArray array = dictionary.GetAsArray(PdfName.BYTERANGE);
+            PdfArray array = dictionary.GetAsArray(PdfName.Byterange);
             long[] pdfArray = AsLongArray(array);
             if (array.Size != 4L || pdfArray[0] != 0L)
             {
@@ -380,12 +382,12 @@ namespace IxteNo.Mobile.Droid
 
             switch (settings.FileInfo.Orientation)
             {
-                case Orientation.Portrait:
+                case Orientation.Vertical:
                     viewWidth = 240;
                     viewHeigth = 338;
                     break;
 
-                case Orientation.Landscape:
+                case Orientation.Horizontal:
                     viewWidth = 230;
                     viewHeigth = 163;
                     break;

@@ -13,7 +13,6 @@ using Android.OS;
 using Android.Provider;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
-using IxteNo.Business.Management.TransactionManagement;
 using Android.Webkit;
 using Xamarin.Forms.Platform.Android;
 using Android.Graphics.Pdf;
@@ -24,17 +23,18 @@ using Uri = Android.Net.Uri;
 using Android.Runtime;
 using Environment = Android.OS.Environment;
 using Java.IO;
-using IxteNo.Mobile.Common;
 using IxteNo.Model.Entity;
 using Exception = Java.Lang.Exception;
 using Path = System.IO.Path;
 using File = System.IO.File;
 using Stream = System.IO.Stream;
+using FileInfo = System.IO.FileInfo;
 using IxteNo.Model.DigitalSignatureDocuments;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
-using IxteNo.Mobile.Services.AssinaturaDigital;
 
+
+[assembly: Xamarin.Forms.Dependency(typeof(IxteNo.Mobile.Droid.FileService))]
 
 namespace IxteNo.Mobile.Droid
 {
@@ -280,11 +280,11 @@ namespace IxteNo.Mobile.Droid
             Rectangle rect = reader.GetPageSizeWithRotation(1);
             if (rect.Height > rect.Width)
             {
-                return Orientation.Portrait;
+                return Orientation.Vertical;
             }
             else
             {
-                return Orientation.Landscape;
+                return Orientation.Horizontal;
             }
         }
 

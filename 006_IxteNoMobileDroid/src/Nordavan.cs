@@ -14,6 +14,8 @@ using DeploymentSettings = IxteNo.Model.Configuration.DeploymentSettings;
 using INordaVan = IxteNo.Mobile.Interfaces.INordavan;
 using Path = System.IO.Path;
 
+[assembly: Dependency(typeof(IxteNo.Mobile.Droid.Nordavan))]
+
 namespace IxteNo.Mobile.Droid
 {
     public class Nordavan : INordaVan
@@ -52,7 +54,7 @@ namespace IxteNo.Mobile.Droid
                 Log.Error("NordavanAuthUser.Init", e.Message);
 
                 var ana = new AnalyticsServiceDroid();
-                ana.SendEvent("Init error - " + e);
+                ana.LogEvent("Init error - " + e);
             }
 
             MessagingCenter.Subscribe<object, bool>(this, "Init/Create Result", (sender, status) => {

@@ -3,6 +3,8 @@ using System.Security.Cryptography;
 using IxteNo.Data.Interfaces.Repository;
 using IxteNo.Mobile.Droid;
 
+[assembly: Xamarin.Forms.Dependency(typeof(IxteNo.Mobile.Droid.PublicKeyManagement))]
+
 namespace IxteNo.Mobile.Droid
 {
     public class PublicKeyManagement : IPublicKeyManagement

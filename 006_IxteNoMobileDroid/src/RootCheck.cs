@@ -9,6 +9,8 @@ using Android.App;
 using IxteNo.Data.Interfaces.RootAndJailbreakCheck;
 using Xamarin.Forms;
 
+[assembly: Dependency(typeof(IxteNo.Mobile.Droid.RootCheck))]
+
 namespace IxteNo.Mobile.Droid
 {
     public class RootCheck : IRootAndJailbreakCheck

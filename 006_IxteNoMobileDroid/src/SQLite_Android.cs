@@ -5,6 +5,8 @@
 using System;
 using IxteNo.Data.Interfaces.Repository;
 
+[assembly: Xamarin.Forms.Dependency(typeof(IxteNo.Mobile.Droid.SQLite_Android))]
+
 namespace IxteNo.Mobile.Droid
 {
     public class SQLite_Android : ISQLite

@@ -201,7 +201,8 @@ namespace IxteNo.Business.Management
                 ServiceProviderName = validSession.ServiceProviderName,
                 IsPushNotification = validSession.IsPushNotification,
                 InvalidOtp = validSession.InvalidOtp,
-                InvalidTopt = validSession.InvalidTopt
+                SecurityCodeTopt = securityCode,
+                InvalidTopt = invalid
             };
 
             return miscellaneousData.Update(miscellaneous);

@@ -17,7 +17,6 @@ using Plugin.Media.Abstractions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using IxteNo.Model.Enum;
-using IxteNo.Common.Helpers;
 using IxteNo.Common.Interfaces;
 using IxteNo.Mobile.Views.IOS;
 

@@ -9,7 +9,6 @@ using IxteNo.Business;
 using IxteNo.Common;
 using IxteNo.Data;
 using IxteNo.Mobile.ViewModels;
-using IxteNo.Model.ViewModel;
 using Plugin.DeviceInfo;
 using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Services;

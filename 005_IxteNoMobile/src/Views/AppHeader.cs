@@ -68,6 +68,16 @@ namespace IxteNo.Mobile.Views
             return headerStack;
         }
 
+        public View EldeVanHeader(bool hasHamburgerMenu)
+        {
+            return EldeVanHeader(hasHamburgerMenu, false);
+        }
+
+        public View PageTitle()
+        {
+            return PageTitle(null, true);
+        }
+
         public View PageTitle(string title, bool isLogin)
         {
 

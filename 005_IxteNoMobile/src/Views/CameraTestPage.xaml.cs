@@ -41,7 +41,7 @@ namespace IxteNo.Mobile.Views
 
             PhotoCapturedEvent = delegate (object sender, byte[] source)
             {
-                var f = DependencyService.Get<IFileService>().SavePicture(options.Name, source, options.Directory);
+                DependencyService.Get<IFileService>().SavePicture(options.Name, source, options.Directory);
             };
         }
         public CameraTestPage(StoreCameraMediaOptions options, string cardFace)
@@ -56,7 +56,7 @@ namespace IxteNo.Mobile.Views
 
             PhotoCapturedEvent = delegate (object sender, byte[] source)
             {
-                var f = DependencyService.Get<IFileService>().SavePicture(options.Name, source, options.Directory);
+                DependencyService.Get<IFileService>().SavePicture(options.Name, source, options.Directory);
                 CameraTestPageViewModel.ClearAppFlag();
                 this.Navigation.PopModalAsync(true);
                 this.Navigation.PopPopupAsync(true);

@@ -1,6 +1,5 @@
 using IxteNo.Common;
 using IxteNo.Mobile.Helpers;
-using IxteNo.Mobile.Resources;
 using IxteNo.Mobile.ViewModels;
 using IxteNo.Model.NordaVanService.ValidateDocumentService;
 using IxteNo.Model.NordaVanService.PostalCodeService;

@@ -16,6 +16,8 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+using MasterDetailPage = Xamarin.Forms.MasterDetailPage;
+using NavigationPage = Xamarin.Forms.NavigationPage;
 
 namespace IxteNo.Mobile.Views
 {
@@ -316,7 +318,7 @@ namespace IxteNo.Mobile.Views
             DisplayAlert("Informação", message, "OK");
         }
 
-        private void UnauthorizedAction(EldeVan.Model.Service.Result result)
+        private void UnauthorizedAction(IxteNo.Model.Service.Result result)
         {
             _activityIndicator.IsVisible = false;
             _btnValidate.IsVisible = true;

@@ -1,4 +1,4 @@
-using IxteNo.Mobile.Common;
+using Xamarin.Forms.PlatformConfiguration;
 using IxteNo.Mobile.ViewModels;
 using IxteNo.Model.DigitalSignatureDocuments;
 using IxteNo.Model.Enum;

@@ -5,10 +5,7 @@
  */
 using IxteNo.Business;
 using IxteNo.Common;
-using IxteNo.Common.ModelExtension.Pdf;
-using IxteNo.Common.ModelExtensions;
 using IxteNo.Model;
-using IxteNo.Model.Request;
 using System.Net.Http;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
-using static IxteNo.Mobile.MainPage;
 using IxteNo.Model.NordaVanService.ValidateDocumentService;
 
 namespace IxteNo.Mobile.Views

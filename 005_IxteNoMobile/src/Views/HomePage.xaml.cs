@@ -1,4 +1,3 @@
-using IxteNo.Model.Models;
 using IxteNo.Mobile.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

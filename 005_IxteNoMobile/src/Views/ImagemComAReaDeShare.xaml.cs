@@ -8,7 +8,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
-using IxteNo.Model.Objects;
 using IxteNo.Business;
 using IxteNo.Common;
 using IxteNo.Data.ConnectionService;

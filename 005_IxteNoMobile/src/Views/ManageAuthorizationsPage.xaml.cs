@@ -2067,8 +2067,8 @@ namespace IxteNo.Mobile.Views
 
             header.hamburguerMenu.GestureRecognizers.Add(menuHamburguer);
 
-            var optionsImg = header.EldeVanHeader(isDashboard: true, isRegistration: false);
-            var pageTitle = header.PageTitle(pageTitleByAuthorizationType, isRegistration: false);
+            var optionsImg = header.EldeVanHeader(true, false);
+            var pageTitle = header.PageTitle(pageTitleByAuthorizationType, false);
 
             var parameters = new List<HeaderProperty>()
             {

@@ -8,6 +8,8 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+using MasterDetailPage = Xamarin.Forms.MasterDetailPage;
+using NavigationPage = Xamarin.Forms.NavigationPage;
 
 namespace IxteNo.Mobile.Views
 {

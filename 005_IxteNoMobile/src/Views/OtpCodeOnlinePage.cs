@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using IxteNo.Business.Management;
-using IxteNo.Business.Util;
 using IxteNo.Data.Context;
 using IxteNo.Mobile.CustomRenderer;
 using IxteNo.Mobile.Helpers;

@@ -9,6 +9,11 @@ using IxteNo.Mobile.Helpers;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+using Xamarin.Forms.PlatformConfiguration;
+using ListView = Xamarin.Forms.ListView;
+using MasterDetailPage = Xamarin.Forms.MasterDetailPage;
+using NavigationPage = Xamarin.Forms.NavigationPage;
+using VisualElement = Xamarin.Forms.VisualElement;
 
 namespace IxteNo.Mobile.Views
 {
@@ -759,7 +764,7 @@ namespace IxteNo.Mobile.Views
                     endingDate.SetBinding(Label.TextProperty, "Validity");
                     endingDate.SetBinding(Label.TextProperty, "ConvertDate", stringFormat: "{0:dd/MM/yyyy}");
                     endingDate.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsTelephoneAuthentication",
-                        converter: new InverseBooleanConverter()));
+                        converter: new Helpers.InverseBooleanConverter()));
 
                     var grid = new Grid
                     {

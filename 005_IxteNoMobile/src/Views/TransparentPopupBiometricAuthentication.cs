@@ -1,7 +1,4 @@
-using IxteNo.Common.Enumerators;
-using IxteNo.Data.Entities;
 using IxteNo.Mobile.ViewModels;
-using IxteNo.Mobile.ViewModels.Utils;
 using Rg.Plugins.Popup.Services;
 using System;
 using IxteNo.Mobile.CustomRenderer;

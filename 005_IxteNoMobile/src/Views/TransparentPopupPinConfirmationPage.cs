@@ -4,6 +4,7 @@ using System.Threading;
 using IxteNo.Business.Management;
 using IxteNo.Mobile.CustomRenderer;
 using IxteNo.Mobile.Helpers;
+using IxteNo.Mobile.Views.Helpers;
 using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using IxteNo.Mobile.Models;
@@ -873,7 +874,7 @@ namespace IxteNo.Mobile.Views
                     var MasterDetailPage = new MasterDetailPage
                     {
                         Master = new MasterPage(),
-                        Detail = new NavigationPage(new PendingAuthorizationsPage(hasPendingAuthorizations: true)),
+                        Detail = new NavigationPage(new PendingAuthorizationsPage(true)),
                         IsGestureEnabled = true
                     };
 
@@ -886,7 +887,7 @@ namespace IxteNo.Mobile.Views
                     var MasterDetailPage = new MasterDetailPage
                     {
                         Master = new MasterPage(),
-                        Detail = new NavigationPage(new PendingAuthorizationsPage(hasPendingAuthorizations: false)),
+                        Detail = new NavigationPage(new PendingAuthorizationsPage(false)),
                         IsPresented = false,
                         IsGestureEnabled = true
                     };

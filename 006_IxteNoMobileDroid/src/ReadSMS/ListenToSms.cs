@@ -8,6 +8,8 @@ using Android.Gms.Auth.Api.Phone;
 using Android.Gms.Tasks;
 using Android.Runtime;
 
+[assembly: Xamarin.Forms.Dependency(typeof(IxteNo.Mobile.Droid.ReadSMS.ListenToSms))]
+
 namespace IxteNo.Mobile.Droid.ReadSMS
 {
 

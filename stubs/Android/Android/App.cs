@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Android.OS;
 using Android.Runtime;
 using Uri = Android.Net.Uri;
@@ -155,6 +156,28 @@ namespace Android.Content
         public Java.Lang.Object GetSystemService(string name) => name == ClipboardService ? clipboard : null;
 
         public void StartActivity(Intent intent) => Emulator.StartActivity(intent, -1);
+
+        /// <summary>Hands the intent, on the main thread, to each receiver whose [IntentFilter] names its action.</summary>
+        public void SendBroadcast(Intent intent)
+        {
+            foreach (var type in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => a.GetExportedTypes()))
+                if (!type.IsAbstract && typeof(BroadcastReceiver).IsAssignableFrom(type)
+                    && type.GetCustomAttributes(typeof(App.IntentFilterAttribute), false).Cast<App.IntentFilterAttribute>().Any(f => f.Actions.Contains(intent.Action)))
+                    Emulator.Post(() => ((BroadcastReceiver)Activator.CreateInstance(type)).OnReceive(this, intent));
+        }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class BroadcastReceiverAttribute : Attribute
+    {
+        public bool Enabled { get; set; }
+        public bool Exported { get; set; }
+    }
+
+    [Register("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
+    public abstract class BroadcastReceiver : Java.Lang.Object
+    {
+        public abstract void OnReceive(Context context, Intent intent);
     }
 
     public class Intent
@@ -200,6 +223,7 @@ namespace Android.Content
         public Intent AddCategory(string category) { Categories.Add(category); return this; }
         public Intent PutExtra(string name, string value) { Extras[name] = value; return this; }
         public Intent PutExtra(string name, bool value) { Extras[name] = value; return this; }
+        public bool GetBooleanExtra(string name, bool defaultValue) => Extras.TryGetValue(name, out var value) && value is bool b ? b : defaultValue;
         public Intent SetDataAndType(Uri data, string type) { Data = data; Type = type; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }

@@ -10,7 +10,7 @@ namespace Android
     /// <summary>The device's state that whoever plays the phone sets and reads.</summary>
     public static class Emulator
     {
-        static readonly ConcurrentQueue<Action> queue = new ConcurrentQueue<Action>();
+        static readonly ConcurrentQueue<(Action Action, bool Tick)> queue = new ConcurrentQueue<(Action, bool)>();
         static int mainThread = Thread.CurrentThread.ManagedThreadId;
 
         /// <summary>The face the camera sees in a liveness check: a live face (true) or one that fails the check.</summary>
@@ -35,24 +35,79 @@ namespace Android
 
         internal static void Notify(int id, Notification notification) => NotificationPosted?.Invoke(id, notification);
 
-        /// <summary>Makes the calling thread the main (UI) thread.</summary>
-        public static void SetMainThread() => mainThread = Thread.CurrentThread.ManagedThreadId;
+        /// <summary>An SMS arrives: a started SMS retriever hands it to its app once (SMS_RETRIEVED broadcast); answers whether one was listening.</summary>
+        public static bool ReceiveSms(string text)
+        {
+            var context = Interlocked.Exchange(ref Gms.Auth.Api.Phone.SmsRetriever.Listener, null);
+            if (context == null)
+                return false;
+            var intent = new Intent(Gms.Auth.Api.Phone.SmsRetriever.SmsRetrievedAction);
+            intent.Extras[Gms.Auth.Api.Phone.SmsRetriever.ExtraStatus] = new Gms.Common.Apis.Statuses(Gms.Common.Apis.CommonStatusCodes.Success);
+            intent.Extras[Gms.Auth.Api.Phone.SmsRetriever.ExtraSmsMessage] = text;
+            context.SendBroadcast(intent);
+            return true;
+        }
+
+        /// <summary>Makes the calling thread the main (UI) thread, with its looper as the thread's SynchronizationContext (awaits there resume on it).</summary>
+        public static void SetMainThread()
+        {
+            mainThread = Thread.CurrentThread.ManagedThreadId;
+            SynchronizationContext.SetSynchronizationContext(new MainThreadContext());
+        }
 
         public static bool IsMainThread => Thread.CurrentThread.ManagedThreadId == mainThread;
 
         /// <summary>Queues work for the main thread.</summary>
-        public static void Post(Action action) => queue.Enqueue(action);
+        public static void Post(Action action) => queue.Enqueue((action, false));
+
+        /// <summary>Queues a timer's or the animation clock's tick for the main thread.</summary>
+        internal static void PostTick(Action action) => queue.Enqueue((action, true));
+
+        /// <summary>How many queued actions other than ticks have run: the app's own work.</summary>
+        public static long WorkDone { get; private set; }
 
         /// <summary>Runs the main thread's queued work, including what that work queues; returns how many ran.</summary>
         public static int RunPending()
         {
             int count = 0;
-            while (queue.TryDequeue(out var action))
+            while (queue.TryDequeue(out var item))
             {
-                action();
+                if (!item.Tick)
+                    WorkDone++;
+                item.Action();
                 count++;
             }
             return count;
         }
+    }
+
+    /// <summary>The main thread's looper as a SynchronizationContext.</summary>
+    sealed class MainThreadContext : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object state) => Emulator.Post(() => d(state));
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            if (Emulator.IsMainThread)
+            {
+                d(state);
+                return;
+            }
+            using var done = new ManualResetEventSlim();
+            Emulator.Post(() =>
+            {
+                try
+                {
+                    d(state);
+                }
+                finally
+                {
+                    done.Set();
+                }
+            });
+            done.Wait();
+        }
+
+        public override SynchronizationContext CreateCopy() => this;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Firebase (analytics written to the device log, the instance-id token, and the messaging service base that push messages are handed to).
+// Stand-in for Firebase (analytics written to the device log, the install's instance-id token, and the messaging service base that push messages are handed to).
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -21,8 +21,20 @@ namespace Firebase.Iid
     {
         public static FirebaseInstanceId Instance { get; } = new FirebaseInstanceId();
 
-        /// <summary>This app install's push token.</summary>
-        public string Token { get; } = Guid.NewGuid().ToString("N");
+        static string FilePath => System.IO.Path.Combine(Android.Emulator.DataDirectory, "firebase.token");
+
+        /// <summary>This app install's push token, kept in the app's folder (null until made).</summary>
+        public string Token => System.IO.File.Exists(FilePath) ? System.IO.File.ReadAllText(FilePath) : null;
+
+        /// <summary>Firebase at the app's start: makes the install's token if it has none; answers whether it made one (the app is then told through OnTokenRefresh).</summary>
+        public static bool MakeToken()
+        {
+            if (Instance.Token != null)
+                return false;
+            System.IO.Directory.CreateDirectory(Android.Emulator.DataDirectory);
+            System.IO.File.WriteAllText(FilePath, Guid.NewGuid().ToString("N"));
+            return true;
+        }
     }
 
     public class FirebaseInstanceIdService : Service

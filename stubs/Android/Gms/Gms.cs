@@ -47,12 +47,49 @@ namespace Android.Gms.Auth.Api.Phone
 {
     public static class SmsRetriever
     {
-        public static SmsRetrieverClient GetClient(Context context) => new SmsRetrieverClient();
+        public const string SmsRetrievedAction = "com.google.android.gms.auth.api.phone.SMS_RETRIEVED";
+        public const string ExtraSmsMessage = "com.google.android.gms.auth.api.phone.EXTRA_SMS_MESSAGE";
+        public const string ExtraStatus = "com.google.android.gms.auth.api.phone.EXTRA_STATUS";
+
+        /// <summary>The app whose retriever waits for the next SMS, or null.</summary>
+        internal static Context Listener;
+
+        public static SmsRetrieverClient GetClient(Context context) => new SmsRetrieverClient(context);
     }
 
     public sealed class SmsRetrieverClient
     {
+        readonly Context context;
+
+        internal SmsRetrieverClient(Context context)
+        {
+            this.context = context;
+        }
+
         /// <summary>Starts listening for the next verification SMS; the device's Play services start it at once.</summary>
-        public Gms.Tasks.Task StartSmsRetriever() => new Gms.Tasks.Task(null);
+        public Gms.Tasks.Task StartSmsRetriever()
+        {
+            SmsRetriever.Listener = context;
+            return new Gms.Tasks.Task(null);
+        }
+    }
+}
+
+namespace Android.Gms.Common.Apis
+{
+    public static class CommonStatusCodes
+    {
+        public const int Success = 0;
+        public const int Timeout = 15;
+    }
+
+    public sealed class Statuses : Java.Lang.Object
+    {
+        public Statuses(int statusCode)
+        {
+            StatusCode = statusCode;
+        }
+
+        public int StatusCode { get; }
     }
 }

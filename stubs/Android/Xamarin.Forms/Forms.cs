@@ -105,9 +105,11 @@ namespace Xamarin.Forms.Platform.Android
         protected internal override void OnPause() => Move(State.Pause);
         protected internal override void OnStop() => Move(State.Stop);
 
+        /// <summary>The top page (the last modal, else the main page) handles back first; a modal page closes itself by default.</summary>
         public override void OnBackPressed()
         {
-            if (application?.MainPage?.SendBackButtonPressed() != true)
+            var root = application?.MainPage?.Navigation.ModalStack.LastOrDefault() ?? application?.MainPage;
+            if (root?.SendBackButtonPressed() != true)
                 base.OnBackPressed();
         }
     }
@@ -166,7 +168,7 @@ namespace Xamarin.Forms.Platform.Android
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {
             Timer timer = null;
-            timer = new Timer(_ => Emulator.Post(() =>
+            timer = new Timer(_ => Emulator.PostTick(() =>
             {
                 if (callback())
                     timer.Change(interval, Timeout.InfiniteTimeSpan);
@@ -192,7 +194,7 @@ namespace Xamarin.Forms.Platform.Android
         protected override void EnableTimer() => timer = new Timer(_ =>
         {
             if (Interlocked.Exchange(ref pending, 1) == 0)
-                Emulator.Post(() =>
+                Emulator.PostTick(() =>
                 {
                     pending = 0;
                     SendSignals();

@@ -9,9 +9,11 @@ namespace Rg.Plugins.Popup.Pages
     {
         public bool HasKeyboardOffset { get; set; } = true;
 
+        public bool CloseWhenBackgroundIsClicked { get; set; } = true;
+
         protected virtual bool OnBackgroundClicked()
         {
-            return true;
+            return CloseWhenBackgroundIsClicked;
         }
     }
 }

@@ -1,0 +1,7 @@
+namespace IxteNo.Mobile.Interfaces.CommonServices
+{
+    public interface IListenToSmsRetriever
+    {
+        void ListenToSmsRetriever();
+    }
+}

@@ -1,0 +1,74 @@
+/*
+ * The app's start on Android: initialises Xamarin.Forms and loads the app, and keeps what the
+ * platform services read (the activity as the context, the clipboard, the identity the SDK gave
+ * this device). The Nordavan SDK answers its initialisation and liveness checks here; the answers
+ * are handed to the app's pages through MessagingCenter.
+ */
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Com.Polygon.Nordavan_auth_android_sdk.Enums;
+using Com.Polygon.Nordavan_auth_android_sdk.Interfaces;
+using Org.Json;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace IxteNo.Mobile.Droid
+{
+    [Activity(Label = App.AppName, Icon = "@drawable/icon", Theme = "@style/MainTheme", MainLauncher = true)]
+    public class MainActivity : FormsAppCompatActivity, IAuthInitializationCallback, IAuthFaceCallback
+    {
+        public const int NOTIFICATION_ID = 100;
+        public const string CHANNEL_ID = "ixteno_notification_channel";
+
+        public static Context CONTEXT { get; private set; }
+        public static string NordavanId { get; private set; }
+        public static ClipboardManager AndroidClipboardManager { get; private set; }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            CONTEXT = this;
+            AndroidClipboardManager = (ClipboardManager)GetSystemService(ClipboardService);
+            App.PushNotificationClickEvent = Intent?.GetBooleanExtra("PushNotificationClickEvent", false) == true;
+
+            Forms.Init(this, savedInstanceState);
+            LoadApplication(new App());
+        }
+
+        #region Nordavan SDK
+        public void AuthInitCallback(bool isInit, string id, Errors error)
+        {
+            NordavanId = id;
+            MessagingCenter.Send<object, bool>(this, "Init/Create Result", isInit);
+        }
+
+        /// <summary>Sends the liveness id of a live face, or null when the check failed.</summary>
+        public void LivenessDetectionResult(bool isLive, string livenessId, LivenessResultStatus status, Errors error)
+        {
+            MessagingCenter.Send<object, string>(this, "Liveness Result", isLive ? livenessId : null);
+        }
+
+        public void AnalyzeFaceCallback(bool isSuccess, SessionType sessionType, FaceResponseStatus status, JSONObject response, Errors error)
+        {
+        }
+
+        public void AuthFlowCallback(bool isSuccess, Engine engine, JSONObject response, Errors error)
+        {
+        }
+
+        public void FindUserByFaceCallback(bool isSuccess, string userId, JSONObject response, Errors error)
+        {
+        }
+
+        public void FindUserFacePropertiesCallback(bool isSuccess, JSONObject response, Errors error)
+        {
+        }
+
+        public void RestartSessionCallback(bool isSuccess, JSONObject response, Errors error)
+        {
+        }
+        #endregion
+    }
+}

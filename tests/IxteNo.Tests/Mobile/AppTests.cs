@@ -1,0 +1,75 @@
+using System.IO;
+using System.Linq;
+using Android;
+using Instrumentation = Android.App.Instrumentation;
+using IxteNo.Business.Management;
+using IxteNo.Data.Interfaces.Credentials;
+using IxteNo.Mobile.Droid;
+using IxteNo.Mobile.Views;
+using Rg.Plugins.Popup.Extensions;
+using Xamarin.Forms;
+using Xunit;
+
+namespace IxteNo.Tests.Mobile
+{
+    /// <summary>The app as the phone starts it: MainActivity loads App, which picks its first page and locks itself on return from the background.</summary>
+    [Collection("Device")]
+    public class AppTests
+    {
+        private static readonly Instrumentation Phone = new Instrumentation();
+
+        /// <summary>Starts the app on a device with a fresh, empty app folder; answers the activity.</summary>
+        private static MainActivity StartOnNewDevice()
+        {
+            Emulator.DataDirectory = Directory.CreateTempSubdirectory("ixteno-app-").FullName;
+            // The phone's own key store, as MainActivity's Forms.Init registers it, in place of one another test registered.
+            DependencyService.Register<ICredentialService, CredentialService>();
+            var activity = new MainActivity();
+            Phone.CallActivityOnCreate(activity, null);
+            Phone.CallActivityOnStart(activity);
+            Phone.CallActivityOnResume(activity);
+            Emulator.RunPending();
+            return activity;
+        }
+
+        private static void SleepAndResume(MainActivity activity)
+        {
+            Phone.CallActivityOnPause(activity);
+            Phone.CallActivityOnStop(activity);
+            Phone.CallActivityOnRestart(activity);
+            Phone.CallActivityOnStart(activity);
+            Phone.CallActivityOnResume(activity);
+            Emulator.RunPending();
+        }
+
+        private static Page FirstPage => ((NavigationPage)Application.Current.MainPage).CurrentPage;
+
+        private static Page TopModal => Application.Current.MainPage.Navigation.ModalStack.LastOrDefault();
+
+        [Fact]
+        public void OpensAtTheHomePageWithoutStoredCredentialsAndAtTheLockScreenWithThem()
+        {
+            StartOnNewDevice();
+            Assert.IsType<HomePage>(FirstPage);
+
+            CredentialServiceBc.SavePropertyAndData("Password", "123456");
+            Phone.CallActivityOnCreate(new MainActivity(), null);
+            Assert.IsType<Login>(FirstPage);
+        }
+
+        [Fact]
+        public void ReturningFromTheBackgroundShowsTheLockScreenExceptWhileAPopupIsUp()
+        {
+            var activity = StartOnNewDevice();
+            CredentialServiceBc.SavePropertyAndData("Password", "123456");
+            SleepAndResume(activity);
+            Assert.IsType<Login>(TopModal);
+
+            activity = StartOnNewDevice();
+            CredentialServiceBc.SavePropertyAndData("Password", "123456");
+            Application.Current.MainPage.Navigation.PushPopupAsync(new TransparentPopupSuccessPage("Aceitou a autorização com sucesso"));
+            SleepAndResume(activity);
+            Assert.IsType<TransparentPopupSuccessPage>(TopModal);
+        }
+    }
+}
