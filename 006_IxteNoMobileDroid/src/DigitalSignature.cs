@@ -382,12 +382,12 @@ namespace IxteNo.Mobile.Droid
 
             switch (settings.FileInfo.Orientation)
             {
-                case Orientation.Vertical:
+                case Orientation.Portrait:
                     viewWidth = 240;
                     viewHeigth = 338;
                     break;
 
-                case Orientation.Horizontal:
+                case Orientation.Landscape:
                     viewWidth = 230;
                     viewHeigth = 163;
                     break;

@@ -280,11 +280,11 @@ namespace IxteNo.Mobile.Droid
             Rectangle rect = reader.GetPageSizeWithRotation(1);
             if (rect.Height > rect.Width)
             {
-                return Orientation.Vertical;
+                return Orientation.Portrait;
             }
             else
             {
-                return Orientation.Horizontal;
+                return Orientation.Landscape;
             }
         }
 

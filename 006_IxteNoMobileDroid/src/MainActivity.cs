@@ -2,13 +2,16 @@
  * The app's start on Android: initialises Xamarin.Forms and loads the app, and keeps what the
  * platform services read (the activity as the context, the clipboard, the identity the SDK gave
  * this device). The Nordavan SDK answers its initialisation and liveness checks here; the answers
- * are handed to the app's pages through MessagingCenter.
+ * are handed to the app's pages through MessagingCenter, as is the PDF the file picker answers with.
  */
 using Android.App;
 using Android.Content;
 using Android.OS;
 using Com.Polygon.Nordavan_auth_android_sdk.Enums;
 using Com.Polygon.Nordavan_auth_android_sdk.Interfaces;
+using iTextSharp.text.pdf;
+using IxteNo.Common.Interfaces;
+using IxteNo.Model.DigitalSignatureDocuments;
 using Org.Json;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -36,6 +39,40 @@ namespace IxteNo.Mobile.Droid
             Forms.Init(this, savedInstanceState);
             LoadApplication(new App());
         }
+
+        #region File picker
+        /// <summary>Sends the PDF that the file picker (IFileService.FilePicker, request 1) answered with as "PDF Picked", or null when it is no PDF.</summary>
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            if (requestCode != 1 || resultCode != Result.Ok || data?.Data == null)
+                return;
+
+            FileInfo fileInfo = null;
+            try
+            {
+                using (var stream = ContentResolver.OpenInputStream(data.Data))
+                using (var memory = new System.IO.MemoryStream())
+                {
+                    stream.CopyTo(memory);
+                    var file = memory.ToArray();
+                    fileInfo = new FileInfo
+                    {
+                        Type = "application/pdf",
+                        FileName = System.IO.Path.GetFileNameWithoutExtension(data.Data.Path),
+                        FilePath = data.Data.ToString(),
+                        File = file,
+                        NumberOfPages = new PdfReader(file).NumberOfPages,
+                        Orientation = DependencyService.Get<IFileService>().GetPDFOrientation(file)
+                    };
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            MessagingCenter.Send<object, FileInfo>(this, "PDF Picked", fileInfo);
+        }
+        #endregion
 
         #region Nordavan SDK
         public void AuthInitCallback(bool isInit, string id, Errors error)

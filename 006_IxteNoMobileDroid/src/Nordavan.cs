@@ -126,6 +126,7 @@ namespace IxteNo.Mobile.Droid
 
         public bool DeletePhoto(string path)
         {
+            path = OnDevice(path);
             if (File.Exists(path))
             {
                 File.Delete(path);
@@ -143,6 +144,7 @@ namespace IxteNo.Mobile.Droid
 
         public bool DeleteAllFiles(string path)
         {
+            path = OnDevice(path);
             DirectoryInfo directory = new DirectoryInfo(path);
 
             foreach (var file in directory.GetFiles()) file.Delete();
@@ -152,6 +154,8 @@ namespace IxteNo.Mobile.Droid
 
         public void ImageCompression(string path, string directory, string filename, int quality)
         {
+            path = OnDevice(path);
+            directory = OnDevice(directory);
             if (File.Exists(path))
             {
                 //Converter foto tirada para bitmap
@@ -170,6 +174,7 @@ namespace IxteNo.Mobile.Droid
 
         public string ConvertImageIntoBase64(string filePath)
         {
+            filePath = OnDevice(filePath);
             byte[] bytes = File.ReadAllBytes(filePath);
             string base64 = Convert.ToBase64String(bytes);
 
@@ -178,6 +183,7 @@ namespace IxteNo.Mobile.Droid
 
         public double GetFileInfo(string filePath, string conversionType)
         {
+            filePath = OnDevice(filePath);
             var length = -1.0;
             var fileInfo = new FileInfo(filePath);
             if (conversionType == "MB")
@@ -199,6 +205,16 @@ namespace IxteNo.Mobile.Droid
             {
                 return length;
             }
+        }
+
+        /// <summary>
+        /// The pages name the app's external files by their path on a phone's primary storage; this is where Android keeps them on this device (the same path on a phone).
+        /// </summary>
+        private static string OnDevice(string path)
+        {
+            const string phoneFiles = "/storage/emulated/0/Android/data/pt.ixteno/files/";
+            return path != null && path.StartsWith(phoneFiles)
+                ? Path.Combine(MainActivity.CONTEXT.GetExternalFilesDir(null).AbsolutePath, path.Substring(phoneFiles.Length)) : path;
         }
 
         #region Interface conflito

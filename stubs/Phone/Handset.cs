@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -52,8 +53,9 @@ namespace Phone
         public void Start()
         {
             Directory.CreateDirectory(DataDirectory);
-            // .NET's Personal folder, where the app keeps its database, is the app's folder on the device.
+            // .NET's Personal folder (HOME/Documents on Linux, "" while it is missing), where the app keeps its database, is in the app's folder on the device.
             System.Environment.SetEnvironmentVariable("HOME", DataDirectory);
+            Directory.CreateDirectory(Path.Combine(DataDirectory, "Documents"));
             Emulator.DataDirectory = DataDirectory;
             Emulator.ExternalStorageDirectory = Path.Combine(DataDirectory, "storage");
             CrossMedia.PicturesFolder = Path.Combine(DataDirectory, "Pictures");
@@ -158,6 +160,14 @@ namespace Phone
                     break;
                 case "push":
                     Run(() => new MyFirebaseMessagingService().OnMessageReceived(new RemoteMessage(Pairs(rest))));
+                    break;
+                case "drag":
+                    var move = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    var dragged = Item(screen, move.FirstOrDefault());
+                    if (dragged?.Drag == null || move.Length < 3)
+                        Say(dragged == null ? "no such item" : "that does not move (drag N DX DY)");
+                    else
+                        Run(() => dragged.Drag(double.Parse(move[1], CultureInfo.InvariantCulture), double.Parse(move[2], CultureInfo.InvariantCulture)));
                     break;
                 case "pick":
                     Pick(rest);
@@ -306,7 +316,7 @@ namespace Phone
             MessagingCenter.Unsubscribe<Page, PromptArguments>(this, Page.PromptSignalName);
         }
 
-        /// <summary>Counts the HTTP requests under way, from .NET's own diagnostics events.</summary>
+        /// <summary>Counts the HTTP requests under way, from .NET's own diagnostics events; fails them while the network is off.</summary>
         sealed class HttpWatch : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
         {
             static int inFlight;
@@ -324,6 +334,9 @@ namespace Phone
 
             public void OnNext(KeyValuePair<string, object> e)
             {
+                // With the phone's network off, a request fails before it leaves, as on a device with no network.
+                if (e.Key == "System.Net.Http.HttpRequestOut.Start" && Connectivity.NetworkAccess != NetworkAccess.Internet)
+                    throw new System.Net.Http.HttpRequestException("Network is unreachable");
                 if (e.Key == "System.Net.Http.HttpRequestOut.Start")
                     Interlocked.Increment(ref inFlight);
                 else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")

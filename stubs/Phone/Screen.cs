@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using IxteNo.Mobile.CustomRenderer;
 using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -19,6 +20,7 @@ namespace Phone
         public Element Element { get; internal set; }
         internal Action Tap { get; set; }
         internal Action<string> Type { get; set; }
+        internal Action<double, double> Drag { get; set; }
 
         public override string ToString() => $"{Number,3}. {Kind}: {Text}";
     }
@@ -76,7 +78,7 @@ namespace Phone
             var modals = app.MainPage.Navigation.ModalStack;
             var root = modals.LastOrDefault(m => !(m is PopupPage)) ?? app.MainPage;
             Chain(root, shown);
-            shown.AddRange(modals.Skip(modals.ToList().IndexOf(root) + 1).OfType<PopupPage>());
+            shown.AddRange(PopupNavigation.Instance.PopupStack);
             return shown;
         }
 
@@ -179,8 +181,10 @@ namespace Phone
                     Add("scanner", scanner.IsScanning ? "(scanning: 'scan TEXT' shows it a code)" : "(stopped)", scanner);
                     return;
                 case Image image:
-                    if (tapped != null)
-                        Add("image", (image.Source as FileImageSource)?.File ?? "(image)", image, tapped);
+                    var pans = image.GestureRecognizers.OfType<PanGestureRecognizer>().ToList();
+                    if (tapped != null || pans.Count > 0)
+                        Add("image", ((image.Source as FileImageSource)?.File ?? "(image)") + (pans.Count > 0 ? " (drag it: 'drag N DX DY')" : ""), image, tapped).Drag =
+                            pans.Count == 0 ? null : (dx, dy) => pans.ForEach(p => { p.SendPanStarted(image, 1); p.SendPan(image, dx, dy, 1); p.SendPanCompleted(image, 1); });
                     return;
             }
             if (tapped != null)

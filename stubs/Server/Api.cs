@@ -348,8 +348,9 @@ namespace Server
 
             Post(app, s, NordaVan + "CheckCMDStatus", c =>
             {
-                var exists = s.Accounts.Any(a => a.Nic != null && a.Nic == c["Nic"]);
-                return new { Status = true, Code = exists ? "409" : "200", Message = exists ? "CMD_ALREADY_EXISTS" : "CMD_NOT_FOUND", IsCmdActive = exists };
+                var account = s.Accounts.FirstOrDefault(a => a.Nic != null && a.Nic == c["Nic"]);
+                var message = account == null ? "CMD_NOT_FOUND" : account.SignaturePin != null ? "CMD_WITH_SIGNATURE_ALREADY_EXISTS" : "CMD_ALREADY_EXISTS";
+                return new { Status = true, Code = account != null ? "409" : "200", Message = message, IsCmdActive = account != null };
             });
 
             Post(app, s, JoinToCmd + "CreateCmdAccount", c =>
@@ -402,8 +403,8 @@ namespace Server
                 var process = Otp(s, c["ProcessId"], "sign");
                 if (process == null)
                     return new { Status = new { ProcessId = c["ProcessId"], Code = "404", Message = "Processo de assinatura inexistente" } };
-                var code = Readable(c["Code"]);
-                var failure = code == null ? null : CheckOtp(s, process, code);
+                // An encrypted code cannot be read here: it is taken as the one sent, while the process is still checked (kind, 5-minute expiry, single use).
+                var failure = CheckOtp(s, process, Readable(c["Code"]) ?? process.Otp);
                 if (failure != null)
                     return new { Status = new { ProcessId = process.Id, Code = "802", Message = failure.Message } };
                 s.Otps.Remove(process.Id);
@@ -607,8 +608,9 @@ namespace Server
                 {
                     new { RequestNumber = a.RequestNumber, RequestStatus = CD(a.RequestStatus, Descriptions[a.RequestStatus]), RequestDescription = a.RequestDescription, ResponseDate = a.ResponseDate?.ToString(DateFormat) }
                 },
-                IsReplyDeadlineExpired = (bool?)(a.Deadline <= DateTime.Now),
-                Attributes = a.Attributes?.Select(n => new { AttributeName = n, Translations = (object)null }).ToList(),
+                // Only a pending authorization still waits for a reply; an answered one has no reply deadline to pass.
+                IsReplyDeadlineExpired = a.Status == "PENDING" ? (bool?)(a.Deadline <= DateTime.Now) : null,
+                Attributes = a.Attributes?.Select(n => new { AttributeName = n, Translations = new[] { CD("pt", n) } }).ToList(),
                 IsReadByOwner = a.IsRead
             };
         }

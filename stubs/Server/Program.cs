@@ -101,7 +101,8 @@ namespace Server
                 var authz = new Authz
                 {
                     Number = s.NextNumber("AUT"),
-                    RequestNumber = s.NextNumber("REQ"),
+                    // A GUID, as the app reads it from the last word of an authorization's push message.
+                    RequestNumber = Guid.NewGuid().ToString(),
                     Owner = owner,
                     ConsumerNic = Str(consumer, "nic"),
                     ConsumerFirstName = Str(consumer, "firstName"),

@@ -174,7 +174,8 @@ namespace Server
         public void Apply(Authz authz, bool accepted)
         {
             authz.RequestStatus = accepted ? "ACCEPTED" : "REFUSED";
-            authz.Status = accepted ? (authz.IsAuthentication ? "PENDING" : "ACTIVE") : "REFUSED";
+            // An accepted phone authentication stays PENDING with its request ACCEPTED, as the app lists it; the others become ACTIVE.
+            authz.Status = accepted ? (authz.InfoCode == "PHONE_AUTHENT" ? "PENDING" : "ACTIVE") : "REFUSED";
             authz.ResponseDate = authz.Updated = DateTime.Now;
             authz.Decision = null;
         }

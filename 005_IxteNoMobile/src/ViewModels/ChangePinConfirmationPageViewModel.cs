@@ -140,7 +140,6 @@ namespace IxteNo.Mobile.ViewModels
                             try
                             {
                                 _appFingerprint = AppFingerprintBc.GetFingerprintData();
-                                CredentialServiceBc.DeleteCredentials();
                             }
                             catch (Exception)
                             {

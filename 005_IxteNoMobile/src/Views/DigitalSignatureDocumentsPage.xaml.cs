@@ -1,7 +1,6 @@
 using IxteNo.Mobile.Controls;
 using IxteNo.Mobile.ViewModels;
 using IxteNo.Model.DigitalSignatureDocuments;
-using IxteNo.Mobile.Resx;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;

@@ -1,15 +1,10 @@
-using Xamarin.Forms;
-
 namespace IxteNo.Mobile.Views
 {
     /// <summary>
-    /// The first page of the PDF signing (the user's own documents), as the side menu opens it; the PDF-signing flow fills in its content.
+    /// The digital signature as the side menu and the home buttons open it: the documents page, where
+    /// signing one's own document is the option chosen.
     /// </summary>
-    public class DigitalSignatureOwnDocumentsPage : ContentPage
+    public class DigitalSignatureOwnDocumentsPage : DigitalSignatureDocumentsPage
     {
-        public DigitalSignatureOwnDocumentsPage()
-        {
-            NavigationPage.SetHasNavigationBar(this, false);
-        }
     }
 }

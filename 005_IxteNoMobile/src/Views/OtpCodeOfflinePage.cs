@@ -25,9 +25,9 @@ namespace IxteNo.Mobile.Views
         public OtpCodeOfflinePage()
         {
             NavigationPage.SetHasNavigationBar(this, false);
+            this.Content = LayoutBuilder();
             this.OnTimer(this._miscellaneousBc.Get().InvalidTopt);
             Device.StartTimer(TimeSpan.FromSeconds(0.02), OnTimer);
-            this.Content = LayoutBuilder();
 
         }
 
@@ -104,7 +104,7 @@ namespace IxteNo.Mobile.Views
 
                 this._lblTotpCode.TextColor = Color.FromHex("#3c5dbc");
 
-                if (Xamarin.Essentials.Connectivity.NetworkAccess == NetworkAccess.Internet)
+                if (Xamarin.Essentials.Connectivity.NetworkAccess != NetworkAccess.Internet)
                 {
                     circularProgressControl.Progress = 0.0;
                     BtnGenerateTotp.BackgroundColor = Device.OnPlatform(Color.FromHex("#8a9dd6"), Color.FromHex("#8a9dd6"), Color.FromHex("#8a9dd6"));

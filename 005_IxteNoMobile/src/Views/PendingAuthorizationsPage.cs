@@ -516,6 +516,7 @@ namespace IxteNo.Mobile.Views
                         LineBreakMode   = LineBreakMode.TailTruncation
                     };
                     informationType.FontSize = PropertiesResource.DeviceLabelFontSize();
+                    informationType.SetBinding(Label.TextProperty, "InformationType.Description");
                     
                     var authImage = new Image
                     {

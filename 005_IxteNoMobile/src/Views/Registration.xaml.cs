@@ -365,6 +365,8 @@ namespace IxteNo.Mobile.Views
                     _lblErrorUsername.IsVisible = true;
                     _lblErrorUsername.Text = "";
                     DisplayAlert("Informação", "A sua CMD tem pin temporário. Deverá realizar a sua primeira autenticação no portal https://eportugal.gov.pt.", "Ok");
+                    if (_jwtAuthenticationRepository.HasAny()) _jwtAuthenticationRepository.Update(authenticateFaResponse.ProcessId); else _jwtAuthenticationRepository.Insert(authenticateFaResponse.ProcessId);
+                    await Navigation.PushModalAsync(new ChangeTemporaryPinPage(username));
                 }
                 else
                 {

@@ -11,5 +11,6 @@ namespace IxteNo.Model.DigitalSignatureDocuments
         public string FilePath { get; set; }
         public Byte[] File { get; set; }
         public Orientation Orientation { get; set; }
+        public int NumberOfPages { get; set; }
     }
 }

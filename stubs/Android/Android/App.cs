@@ -274,6 +274,8 @@ namespace Android.Content
         }
 
         public ParcelFileDescriptor OpenFileDescriptor(Uri uri, string mode) => new ParcelFileDescriptor(new Java.IO.FileDescriptor(uri.Path, mode));
+
+        public Stream OpenInputStream(Uri uri) => File.OpenRead(uri.Path);
     }
 
     [Register("android/content/ClipboardManager", DoNotGenerateAcw = true)]

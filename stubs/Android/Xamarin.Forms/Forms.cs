@@ -81,6 +81,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             this.application = application ?? throw new ArgumentNullException(nameof(application));
             Application.SetCurrentApplication(application);
+            application.NavigationProxy.Inner = new ModalNavigation();
         }
 
         /// <summary>Tells the app it starts, sleeps or resumes as the activity's lifecycle moves.</summary>
@@ -112,6 +113,45 @@ namespace Xamarin.Forms.Platform.Android
             if (root?.SendBackButtonPressed() != true)
                 base.OnBackPressed();
         }
+    }
+
+    /// <summary>The app's modal pages as the platform holds them: a popped page leaves the stack at once, while the pop completes (and the page is let go) on a later turn of the main thread, once its view is gone.</summary>
+    sealed class ModalNavigation : INavigation
+    {
+        readonly List<Page> modals = new List<Page>();
+
+        public IReadOnlyList<Page> ModalStack => modals;
+
+        public IReadOnlyList<Page> NavigationStack => new List<Page>();
+
+        public Task PushModalAsync(Page modal) => PushModalAsync(modal, true);
+
+        public Task PushModalAsync(Page modal, bool animated)
+        {
+            modals.Add(modal);
+            return Task.CompletedTask;
+        }
+
+        public Task<Page> PopModalAsync() => PopModalAsync(true);
+
+        public Task<Page> PopModalAsync(bool animated)
+        {
+            var modal = modals[modals.Count - 1];
+            modals.RemoveAt(modals.Count - 1);
+            var popped = new TaskCompletionSource<Page>();
+            Emulator.Post(() => popped.SetResult(modal));
+            return popped.Task;
+        }
+
+        // Page-to-page navigation belongs to a NavigationPage, not to the platform.
+        public void InsertPageBefore(Page page, Page before) => throw new NotSupportedException();
+        public Task<Page> PopAsync() => throw new NotSupportedException();
+        public Task<Page> PopAsync(bool animated) => throw new NotSupportedException();
+        public Task PopToRootAsync() => throw new NotSupportedException();
+        public Task PopToRootAsync(bool animated) => throw new NotSupportedException();
+        public Task PushAsync(Page page) => throw new NotSupportedException();
+        public Task PushAsync(Page page, bool animated) => throw new NotSupportedException();
+        public void RemovePage(Page page) => throw new NotSupportedException();
     }
 
     /// <summary>The device's side of Device: main thread, timers, sizes and the outside.</summary>

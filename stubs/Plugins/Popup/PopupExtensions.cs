@@ -1,5 +1,4 @@
 // Stand-in for Rg.Plugins.Popup (not served): the INavigation extensions that open and close popups.
-using System.Linq;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
@@ -11,7 +10,7 @@ namespace Rg.Plugins.Popup.Extensions
     {
         public static Task PushPopupAsync(this INavigation navigation, PopupPage page, bool animate = true)
         {
-            return PopupNavigation.Instance.PushAsync(navigation, page, animate);
+            return PopupNavigation.Instance.PushAsync(page, animate);
         }
 
         public static Task PopPopupAsync(this INavigation navigation, bool animate = true)

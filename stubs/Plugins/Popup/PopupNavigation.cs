@@ -1,4 +1,4 @@
-// Stand-in for Rg.Plugins.Popup (not served): the stack of open popups, each pushed on the modal stack of the navigation that opened it.
+// Stand-in for Rg.Plugins.Popup (not served): the stack of open popups, a layer over the app's pages that Xamarin.Forms' modal stack does not hold.
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -12,36 +12,37 @@ namespace Rg.Plugins.Popup.Services
         public static PopupNavigation Instance { get; } = new PopupNavigation();
 
         private readonly List<PopupPage> _popupStack = new List<PopupPage>();
-        private readonly Dictionary<PopupPage, INavigation> _owners = new Dictionary<PopupPage, INavigation>();
 
         public IReadOnlyList<PopupPage> PopupStack => _popupStack;
 
         public static Task PopAsync(bool animate = true)
         {
             var top = Instance._popupStack.LastOrDefault();
-            return top == null ? Task.CompletedTask : Instance.RemoveAsync(top, animate);
+            return top == null ? Task.CompletedTask : Instance.RemovePageAsync(top, animate);
         }
 
-        internal Task PushAsync(INavigation navigation, PopupPage page, bool animate)
+        // The popup hangs under the app's main page, so what it pushes goes on the app's modal stack.
+        public Task PushAsync(PopupPage page, bool animate = true)
         {
+            page.Parent = Application.Current.MainPage;
             _popupStack.Add(page);
-            _owners[page] = navigation;
-            return navigation.PushModalAsync(page, animate);
+            return Task.CompletedTask;
         }
 
-        internal async Task RemoveAsync(PopupPage page, bool animate)
+        // The popup leaves the screen at once and is let go on a later turn of the main thread, once its view is gone.
+        public Task RemovePageAsync(PopupPage page, bool animate = true)
         {
+            var removed = new TaskCompletionSource<bool>();
             if (!_popupStack.Remove(page))
             {
-                return;
+                return Task.CompletedTask;
             }
-            var navigation = _owners[page];
-            _owners.Remove(page);
-            // A popup is closed only where it lies on top; anything pushed over it stays.
-            if (navigation.ModalStack.LastOrDefault() == page)
+            Device.BeginInvokeOnMainThread(() =>
             {
-                await navigation.PopModalAsync(animate);
-            }
+                page.Parent = null;
+                removed.SetResult(true);
+            });
+            return removed.Task;
         }
     }
 }

@@ -48,7 +48,7 @@ namespace ZXing.Net.Mobile.Forms
 
         private static string _seenText;
 
-        // Set by the phone: the text of the QR code the camera now sees; every scanner that is scanning and analysing reports it.
+        // Set by the phone: the text of the QR code the camera now sees; every scanner that is scanning and analysing reports it to its event, then to its command.
         public static string SeenText
         {
             get => _seenText;
@@ -72,6 +72,7 @@ namespace ZXing.Net.Mobile.Forms
                     var result = new Result(value, System.Text.Encoding.UTF8.GetBytes(value ?? string.Empty), null, BarcodeFormat.QR_CODE);
                     view.Result = result;
                     view.OnScanResult?.Invoke(result);
+                    view.ScanResultCommand?.Execute(result);
                 }
             }
         }

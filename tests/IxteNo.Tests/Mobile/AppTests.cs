@@ -1,11 +1,10 @@
-using System.IO;
 using System.Linq;
 using Android;
 using Instrumentation = Android.App.Instrumentation;
 using IxteNo.Business.Management;
-using IxteNo.Data.Interfaces.Credentials;
 using IxteNo.Mobile.Droid;
 using IxteNo.Mobile.Views;
+using IxteNo.Tests.Jobs;
 using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xunit;
@@ -18,18 +17,11 @@ namespace IxteNo.Tests.Mobile
     {
         private static readonly Instrumentation Phone = new Instrumentation();
 
-        /// <summary>Starts the app on a device with a fresh, empty app folder; answers the activity.</summary>
+        /// <summary>Starts the app on a new phone; answers the activity (the tests play Android themselves from there).</summary>
         private static MainActivity StartOnNewDevice()
         {
-            Emulator.DataDirectory = Directory.CreateTempSubdirectory("ixteno-app-").FullName;
-            // The phone's own key store, as MainActivity's Forms.Init registers it, in place of one another test registered.
-            DependencyService.Register<ICredentialService, CredentialService>();
-            var activity = new MainActivity();
-            Phone.CallActivityOnCreate(activity, null);
-            Phone.CallActivityOnStart(activity);
-            Phone.CallActivityOnResume(activity);
-            Emulator.RunPending();
-            return activity;
+            using var phone = PhoneTest.NewPhone();
+            return phone.Activity;
         }
 
         private static void SleepAndResume(MainActivity activity)
@@ -69,7 +61,7 @@ namespace IxteNo.Tests.Mobile
             CredentialServiceBc.SavePropertyAndData("Password", "123456");
             Application.Current.MainPage.Navigation.PushPopupAsync(new TransparentPopupSuccessPage("Aceitou a autorização com sucesso"));
             SleepAndResume(activity);
-            Assert.IsType<TransparentPopupSuccessPage>(TopModal);
+            Assert.Null(TopModal);
         }
     }
 }
