@@ -364,10 +364,11 @@ namespace Server
                 if (process == null || !process.TanValidated || process.Nic == null || (documentNic != null && documentNic != process.Nic)
                     || !ValidPin(pin) || (isDigitalSignature && !ValidPin(signaturePin)))
                     return CmdResponse("3", "Pedido inválido");
-                if (s.FindByNumber(process.Number) != null)
+                // The citizen's own earlier account (same NIC) is replaced, so its number and email are free to take.
+                if (s.FindByNumber(process.Number) is Account taken && taken.Nic != process.Nic)
                     return CmdResponse("17", "O número de telemóvel já está registado");
                 var email = Str(citizen, "email");
-                if (!string.IsNullOrEmpty(email) && s.Accounts.Any(a => string.Equals(a.Email, email, StringComparison.OrdinalIgnoreCase)))
+                if (!string.IsNullOrEmpty(email) && s.Accounts.Any(a => a.Nic != process.Nic && string.Equals(a.Email, email, StringComparison.OrdinalIgnoreCase)))
                     return CmdResponse("34", "O email já está registado");
                 process.Pending = new Account { Number = process.Number, Pin = pin, SignaturePin = isDigitalSignature ? signaturePin : null, Nic = process.Nic, Email = email };
                 process.RequestId = c["requestId"];
@@ -511,6 +512,7 @@ namespace Server
                 process.Pending = null;
                 return CmdResponse("9", "Excedeu o número de tentativas");
             }
+            s.Accounts.RemoveAll(a => a.Nic == process.Pending.Nic);
             var account = s.AddAccount(process.Pending);
             s.RegistryProcesses.Remove(process.Id);
             return CmdResponse("1", "Conta criada", true, account.SignaturePin != null);

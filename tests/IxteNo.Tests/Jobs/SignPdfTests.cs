@@ -125,7 +125,6 @@ namespace IxteNo.Tests.Jobs
             Tap("CONFIRMAR");
             Until(screen => File.Exists(Path.Combine(downloads, "contrato_Signed.pdf")));
 
-            System.IO.File.WriteAllText("/tmp/sign/popups.txt", Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.Count.ToString());
             var reader = new PdfReader(File.ReadAllBytes(Path.Combine(downloads, "contrato_Signed.pdf")));
             var name = (string)reader.AcroFields.GetSignatureNames().Cast<object>().Single();
             var pkcs7 = reader.AcroFields.VerifySignature(name);
