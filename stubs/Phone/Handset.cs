@@ -33,6 +33,7 @@ namespace Phone
         List<Page> shown = new List<Page>();
         Screen lastScreen;
         Intent picker;
+        Notification notification;
         int pickerRequest = -1;
         bool running;
 
@@ -68,11 +69,11 @@ namespace Phone
             Launch();
         }
 
-        void Launch()
+        void Launch(Intent intent = null)
         {
             shown = new List<Page>();
             dialogs.Clear();
-            Activity = new MainActivity { Intent = new Intent() };
+            Activity = new MainActivity { Intent = intent ?? new Intent() };
             system.CallActivityOnCreate(Activity, null);
             system.CallActivityOnStart(Activity);
             system.CallActivityOnResume(Activity);
@@ -168,6 +169,9 @@ namespace Phone
                         Say(dragged == null ? "no such item" : "that does not move (drag N DX DY)");
                     else
                         Run(() => dragged.Drag(double.Parse(move[1], CultureInfo.InvariantCulture), double.Parse(move[2], CultureInfo.InvariantCulture)));
+                    break;
+                case "open":
+                    Open();
                     break;
                 case "pick":
                     Pick(rest);
@@ -281,7 +285,32 @@ namespace Phone
             }
         }
 
-        void OnNotification(int id, Notification notification) => Say("notification: " + notification.Title + ": " + notification.Text);
+        void OnNotification(int id, Notification posted)
+        {
+            notification = posted;
+            Say("notification: " + posted.Title + ": " + posted.Text + " ('open' opens it)");
+        }
+
+        /// <summary>A tap on the last notification: Android closes the app's activity (its intent clears the top) and starts it again with that intent.</summary>
+        void Open()
+        {
+            if (notification?.ContentIntent == null)
+            {
+                Say("no notification to open");
+                return;
+            }
+            var intent = notification.ContentIntent.Intent;
+            notification = null;
+            // The fingerprint prompt of the closed activity goes with it.
+            IxteNo.Mobile.App.OnSleepCancellationToken?.Cancel();
+            if (running)
+            {
+                system.CallActivityOnPause(Activity);
+                system.CallActivityOnStop(Activity);
+            }
+            system.CallActivityOnDestroy(Activity);
+            Run(() => Launch(intent));
+        }
 
         static ScreenItem Item(Screen screen, string number) => int.TryParse(number, out var n) ? screen[n] : null;
 

@@ -6,7 +6,7 @@ namespace Phone
 {
     public static class Program
     {
-        const string Help = "commands: tap N | type N TEXT | back | sleep | resume | net on|off | finger ok|fail|none | face live|fail | camera FILE | scan TEXT | sms TEXT | push key=value ... | pick FILE | drag N DX DY | wait SECONDS | (empty line: look again) | quit";
+        const string Help = "commands: tap N | type N TEXT | back | sleep | resume | net on|off | finger ok|fail|none | face live|fail | camera FILE | scan TEXT | sms TEXT | push key=value ... | open | pick FILE | drag N DX DY | wait SECONDS | (empty line: look again) | quit";
 
         public static int Main(string[] args)
         {

@@ -10,6 +10,6 @@ namespace IxteNo.Model.Enum
         OnlineOtp = OtpCode,
         Authentication = OtpCode,
         SignatureCC = Authorization,
-        Local = 3
+        Local = OtpCode
     }
 }

@@ -5,11 +5,14 @@ using System.Threading.Tasks;
 using IxteNo.Data.Interfaces.Credentials;
 using IxteNo.Data.Interfaces.Repository;
 using IxteNo.Mobile;
+using IxteNo.Mobile.Controls;
 using IxteNo.Mobile.Droid;
 using IxteNo.Mobile.Views;
+using IxteNo.Model.DigitalSignatureDocuments;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Phone;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xunit;
@@ -43,18 +46,22 @@ namespace IxteNo.Tests.Jobs
         public async Task DisposeAsync()
         {
             Phone.Dispose();
+            Connectivity.NetworkAccess = NetworkAccess.Internet;
             Environment.SetEnvironmentVariable("IXTENO_SERVER_URL", null);
             await Server.DisposeAsync();
         }
 
         /// <summary>
         /// Starts the app on a phone (a new one, or again on the folder of one) as a new process does: the app of an
-        /// earlier phone in this process ends, the phone's network is on and the device's own database and key store
-        /// are registered, in place of those another test registered.
+        /// earlier phone in this process ends with its prompts, popups and flow, the phone's network is on and the
+        /// device's own database and key store are registered, in place of those another test registered.
         /// </summary>
         public static Handset NewPhone(string folder = null)
         {
             App.OnSleepCancellationToken?.Cancel();
+            while (PopupNavigation.Instance.PopupStack.Count > 0)
+                PopupNavigation.PopAsync();
+            NavigationControl.SetCurrentFlow(NavigationFlow.Common);
             Connectivity.NetworkAccess = NetworkAccess.Internet;
             DependencyService.Register<ISQLite, SQLite_Android>();
             DependencyService.Register<ICredentialService, CredentialService>();
