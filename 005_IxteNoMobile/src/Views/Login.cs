@@ -41,6 +41,7 @@ namespace IxteNo.Mobile.Views {
         }
 
         private void GoBackAsyncAction() {
+            App.IsLockScreenUp = false;
             App.UsedPinForLogin = false;
             if (NavigationControl.GetCurrentFlow() == NavigationFlow.SignatureDocuments) {
                 NavigationControl.PopModalAsync(Navigation, NavigationFlow.SignatureDocuments);

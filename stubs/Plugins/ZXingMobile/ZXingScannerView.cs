@@ -46,9 +46,20 @@ namespace ZXing.Net.Mobile.Forms
 
         public ICommand ScanResultCommand { get; set; }
 
+        // On a page of the running app (its main page or a modal), not on a page that was closed.
+        private bool IsInApp()
+        {
+            Element element = this;
+            while (element.Parent != null)
+            {
+                element = element.Parent;
+            }
+            return element == Application.Current;
+        }
+
         private static string _seenText;
 
-        // Set by the phone: the text of the QR code the camera now sees; every scanner that is scanning and analysing reports it to its event, then to its command.
+        // Set by the phone: the text of the QR code the camera now sees; every scanner of the running app that is scanning and analysing reports it to its event, then to its command.
         public static string SeenText
         {
             get => _seenText;
@@ -61,7 +72,7 @@ namespace ZXing.Net.Mobile.Forms
                     Views.RemoveAll(reference => !reference.TryGetTarget(out _));
                     foreach (var reference in Views)
                     {
-                        if (reference.TryGetTarget(out var view) && view.IsScanning && view.IsAnalyzing)
+                        if (reference.TryGetTarget(out var view) && view.IsScanning && view.IsAnalyzing && view.IsInApp())
                         {
                             scanners.Add(view);
                         }

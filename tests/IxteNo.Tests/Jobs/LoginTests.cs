@@ -75,6 +75,9 @@ namespace IxteNo.Tests.Jobs
 
             Phone.Do("finger ok");
             On<OtpCodeOnlinePage>();
+            Phone.Do("sleep");
+            Phone.Do("resume");
+            On<Login>();
         }
 
         [Fact]
