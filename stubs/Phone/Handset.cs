@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Threading;
 using Android;
 using Android.App;
@@ -66,6 +67,17 @@ namespace Phone
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName, (page, sheet) => dialogs.Add(new Dialog(sheet)));
             MessagingCenter.Subscribe<Page, PromptArguments>(this, Page.PromptSignalName, (page, prompt) => dialogs.Add(new Dialog(prompt)));
             HttpWatch.Start();
+            // The signature service's certificate, which the app encrypts for: the one that the server the app is pointed at serves, as a phone of that deployment has it.
+            var server = System.Environment.GetEnvironmentVariable("IXTENO_SERVER_URL");
+            try
+            {
+                System.Environment.SetEnvironmentVariable("IXTENO_SERVICE_CERTIFICATE", server == null ? null : new HttpClient().GetStringAsync(server.TrimEnd('/') + "/stub/service-certificate").Result);
+            }
+            catch (AggregateException e)
+            {
+                System.Environment.SetEnvironmentVariable("IXTENO_SERVICE_CERTIFICATE", null);
+                Say("no signature service certificate from " + server + ": " + e.InnerException?.Message);
+            }
             Launch();
         }
 

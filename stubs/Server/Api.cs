@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Text;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
@@ -404,8 +405,7 @@ namespace Server
                 var process = Otp(s, c["ProcessId"], "sign");
                 if (process == null)
                     return new { Status = new { ProcessId = c["ProcessId"], Code = "404", Message = "Processo de assinatura inexistente" } };
-                // An encrypted code cannot be read here: it is taken as the one sent, while the process is still checked (kind, 5-minute expiry, single use).
-                var failure = CheckOtp(s, process, Readable(c["Code"]) ?? process.Otp);
+                var failure = CheckOtp(s, process, Readable(s, c["Code"]));
                 if (failure != null)
                     return new { Status = new { ProcessId = process.Id, Code = "802", Message = failure.Message } };
                 s.Otps.Remove(process.Id);
@@ -444,7 +444,6 @@ namespace Server
         private static string Login(State s, OtpProcess process)
         {
             s.Otps.Remove(process.Id);
-            s.LastLogin = process.Account;
             return s.Jwt(new Dictionary<string, object>
             {
                 ["access_token"] = State.Hex(16), ["token_type"] = "Bearer", ["expires_in"] = State.JwtSeconds, ["sub"] = process.Account.Number
@@ -518,24 +517,25 @@ namespace Server
             return CmdResponse("1", "Conta criada", true, account.SignaturePin != null);
         }
 
-        // The PIN, user and code reach the signature service encrypted for the real service's certificate, which this stand-in cannot read:
-        // such a value (base64 of a 2048-bit block) is unreadable (null) and the signer is then the account that logged in last.
-        private static string Readable(string value)
+        // The user id, PIN and code reach the signature service encrypted for its certificate (RSA, PKCS#1 v1.5, base64);
+        // a value that does not decrypt with its key is read as it is (plain text, e.g. sent with curl).
+        private static string Readable(State s, string value)
         {
             try
             {
-                return value == null || Convert.FromBase64String(value).Length == 256 ? null : value;
+                return Encoding.UTF8.GetString(s.ServiceKey.Decrypt(Convert.FromBase64String(value), RSAEncryptionPadding.Pkcs1));
             }
-            catch (FormatException)
+            catch (Exception e) when (e is FormatException || e is CryptographicException || e is ArgumentNullException)
             {
                 return value;
             }
         }
 
+        // The signer by phone number or NIC.
         private static Account Signer(State s, string userId)
         {
-            var plain = Readable(userId);
-            return plain == null ? s.LastLogin : s.FindByNumber(plain) ?? s.Accounts.FirstOrDefault(a => a.Nic == plain);
+            var plain = Readable(s, userId);
+            return plain == null ? null : s.FindByNumber(plain) ?? s.Accounts.FirstOrDefault(a => a.Nic == plain);
         }
 
         private static object StartSigning(State s, string userId, string pin, string[] hashes, string[] names)
@@ -543,8 +543,7 @@ namespace Server
             var account = Signer(s, userId);
             if (account?.SignaturePin == null)
                 return new { ProcessId = (string)null, Code = "404", Message = "O utilizador não tem a assinatura digital ativa", Field = "UserId", FieldValue = (string)null };
-            var plainPin = Readable(pin);
-            if (plainPin != null && plainPin != account.SignaturePin)
+            if (Readable(s, pin) != account.SignaturePin)
                 return new { ProcessId = (string)null, Code = "703", Message = "PIN de assinatura inválido", Field = "Pin", FieldValue = (string)null };
             var bytes = new List<byte[]>();
             foreach (var hash in hashes)

@@ -78,6 +78,8 @@ namespace Server
                     return Write(http, s.SmsSent.Where(m => State.Digits(m.Number).EndsWith(digits)).ToList());
             });
 
+            app.MapGet("/stub/service-certificate", () => s.ServiceCertificate.ExportCertificatePem());
+
             Post(app, s, "/stub/accounts", c =>
             {
                 try

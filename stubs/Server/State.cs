@@ -102,9 +102,11 @@ namespace Server
         public readonly Dictionary<string, AppRegistration> Registrations = new Dictionary<string, AppRegistration>();
         public readonly Dictionary<string, RegistryProcess> RegistryProcesses = new Dictionary<string, RegistryProcess>();
         public readonly List<Authz> Authorizations = new List<Authz>();
-        public Account LastLogin;
         public readonly RSA Key = RSA.Create(2048);
         public readonly X509Certificate2 CaCertificate;
+        // The signature service's own key and certificate, which the app encrypts the user id, signature PIN and code for.
+        public readonly RSA ServiceKey = RSA.Create(2048);
+        public readonly X509Certificate2 ServiceCertificate;
         public readonly string NordavanKey = Hex(16), NordavanSecret = Hex(32), LivenessToken = Hex(32);
         private int _counter;
 
@@ -113,6 +115,8 @@ namespace Server
             var request = new CertificateRequest("CN=Stand-in Signature CA, O=Stand-in, C=PT", Key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
             request.CertificateExtensions.Add(new X509BasicConstraintsExtension(true, false, 0, true));
             CaCertificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(5));
+            ServiceCertificate = new CertificateRequest("CN=Stand-in Signature Service, O=Stand-in, C=PT", ServiceKey, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+                .CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(5));
         }
 
         #region Accounts and SMS

@@ -19,5 +19,10 @@ namespace IxteNo.Model.Configuration
         /// Server (scheme, host and port) that every REST request goes to, from the environment variable IXTENO_SERVER_URL; null when unset
         /// </summary>
         public static string ServerUrl => Environment.GetEnvironmentVariable("IXTENO_SERVER_URL");
+
+        /// <summary>
+        /// Certificate (PEM) of the signature service that the user id, PIN and code are encrypted for, from the environment variable IXTENO_SERVICE_CERTIFICATE; null when unset
+        /// </summary>
+        public static string ServiceCertificate => Environment.GetEnvironmentVariable("IXTENO_SERVICE_CERTIFICATE");
     }
 }

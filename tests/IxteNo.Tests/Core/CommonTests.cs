@@ -10,6 +10,8 @@ using Xunit;
 
 namespace IxteNo.Tests.Core
 {
+    // In the device collection: the encryption reads a setting (an environment variable) that the phone tests set.
+    [Collection("Device")]
     public class CommonTests
     {
         // RFC 6238 appendix B vectors (8 digits); the short times check the zero padding of time, 07081804 that of the code
@@ -75,9 +77,10 @@ namespace IxteNo.Tests.Core
         }
 
         [Fact]
-        public void EncryptUsesTheCertificatePublicKeyWithPkcs1()
+        public void EncryptUsesTheCertificatePublicKeyWithPkcs1OrTheServiceCertificateWhenOneIsSet()
         {
             using (var rsa = RSA.Create(2048))
+            using (var service = RSA.Create(2048))
             {
                 var request = new CertificateRequest("CN=test", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
                 using (var certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1)))
@@ -86,6 +89,18 @@ namespace IxteNo.Tests.Core
 
                     var decrypted = rsa.Decrypt(Convert.FromBase64String(encrypted), RSAEncryptionPadding.Pkcs1);
                     Assert.Equal("1234", Encoding.UTF8.GetString(decrypted));
+
+                    var serviceRequest = new CertificateRequest("CN=service", service, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+                    Environment.SetEnvironmentVariable("IXTENO_SERVICE_CERTIFICATE", serviceRequest.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1)).ExportCertificatePem());
+                    try
+                    {
+                        encrypted = SecurityGARTARO.Encrypt("1234", certificate.RawData);
+                    }
+                    finally
+                    {
+                        Environment.SetEnvironmentVariable("IXTENO_SERVICE_CERTIFICATE", null);
+                    }
+                    Assert.Equal("1234", Encoding.UTF8.GetString(service.Decrypt(Convert.FromBase64String(encrypted), RSAEncryptionPadding.Pkcs1)));
                 }
             }
         }

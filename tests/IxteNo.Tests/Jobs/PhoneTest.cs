@@ -48,6 +48,7 @@ namespace IxteNo.Tests.Jobs
             Phone.Dispose();
             Connectivity.NetworkAccess = NetworkAccess.Internet;
             Environment.SetEnvironmentVariable("IXTENO_SERVER_URL", null);
+            Environment.SetEnvironmentVariable("IXTENO_SERVICE_CERTIFICATE", null);
             await Server.DisposeAsync();
         }
 

@@ -32,7 +32,7 @@ namespace IxteNo.Tests.Jobs
         }
 
         [Fact]
-        public void TheSignedPdfCarriesTheServersSignatureWhereTheBoxWasAndAnExpiredProcessSignsNothing()
+        public void TheSignedPdfCarriesTheServersSignatureWhereTheBoxWasAndAWrongPinOrCodeSignsNothing()
         {
             LogIn();
             Tap("Assinatura Digital");
@@ -48,23 +48,22 @@ namespace IxteNo.Tests.Jobs
             Type(1, "Lisboa");
             Tap("SEGUINTE");
             Type(0, "912345678");
+            Type(1, "87654321");
+            Tap("ASSINAR");
+            Assert.Contains("PIN de assinatura inválido", Until(screen => screen.Title == "Informação").Texts);
+            Tap("OK");
+            Assert.DoesNotContain(State.Otps.Values, p => p.Kind == "sign");
+
             Type(1, "12345678");
             Tap("ASSINAR");
             Until(screen => screen.Page is ConfirmSecurityCodePage);
-
-            // The code reaches the stand-in encrypted for the real service, so it checks the signing process: one older than 5 minutes is refused.
-            var code = LastSms();
-            State.Otps.Values.Single(p => p.Kind == "sign").Created = DateTime.Now.AddMinutes(-6);
-            Type(0, code);
+            Type(0, "000000");
             Tap("CONFIRMAR");
             Assert.Contains("O código de segurança introduzido não está correto.", Until(screen => screen.Title == "Informação").Texts);
             Tap("OK");
             var downloads = Path.Combine(Phone.DataDirectory, "storage", "Download", "eldeVan");
             Assert.False(Directory.Exists(downloads));
 
-            Tap("VOLTAR");
-            Tap("ASSINAR");
-            Until(screen => screen.Page is ConfirmSecurityCodePage);
             Type(0, LastSms());
             Tap("CONFIRMAR");
             Until(screen => File.Exists(Path.Combine(downloads, "contrato_Signed.pdf")));

@@ -32,11 +32,13 @@ namespace IxteNo.Tests.Server
             _state = _server.Services.GetRequiredService<global::Server.State>();
             _state.AddAccount(new global::Server.Account { Number = Number, Pin = "1234", Nic = "12345678", Name = "Ana Silva" });
             Environment.SetEnvironmentVariable("IXTENO_SERVER_URL", _server.Urls.First());
+            Environment.SetEnvironmentVariable("IXTENO_SERVICE_CERTIFICATE", _state.ServiceCertificate.ExportCertificatePem());
         }
 
         public async Task DisposeAsync()
         {
             Environment.SetEnvironmentVariable("IXTENO_SERVER_URL", null);
+            Environment.SetEnvironmentVariable("IXTENO_SERVICE_CERTIFICATE", null);
             await _server.DisposeAsync();
         }
 
