@@ -11,6 +11,7 @@ using Com.Polygon.Nordavan_auth_android_sdk.Enums;
 using Com.Polygon.Nordavan_auth_android_sdk.Interfaces;
 using iTextSharp.text.pdf;
 using IxteNo.Common.Interfaces;
+using IxteNo.Data.Components.Repository;
 using IxteNo.Model.DigitalSignatureDocuments;
 using Org.Json;
 using Xamarin.Forms;
@@ -38,6 +39,11 @@ namespace IxteNo.Mobile.Droid
 
             Forms.Init(this, savedInstanceState);
             LoadApplication(new App());
+        }
+
+        public override void OnBackPressed()
+        {
+            Rg.Plugins.Popup.Popup.SendBackPressed(base.OnBackPressed);
         }
 
         #region File picker
@@ -78,6 +84,13 @@ namespace IxteNo.Mobile.Droid
         public void AuthInitCallback(bool isInit, string id, Errors error)
         {
             NordavanId = id;
+            var repository = new NordaVanRepository();
+            var nordaVan = isInit ? repository.Get() : null;
+            if (nordaVan != null)
+            {
+                nordaVan.NordaVan = id;
+                repository.Update(nordaVan);
+            }
             MessagingCenter.Send<object, bool>(this, "Init/Create Result", isInit);
         }
 

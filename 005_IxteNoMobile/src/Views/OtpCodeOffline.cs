@@ -58,7 +58,13 @@ namespace IxteNo.Mobile.Views
                 }
                 else
                 {
-                    Navigation.PushModalAsync(new OtpCodeOnline());
+                    Navigation.PushModalAsync(new MasterDetailPage
+                    {
+                        Master = new MasterPage(),
+                        Detail = new NavigationPage(new OtpCodeOnline()),
+                        IsPresented = false,
+                        IsGestureEnabled = true
+                    });
                 }
             }
             catch

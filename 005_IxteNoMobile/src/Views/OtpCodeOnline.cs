@@ -232,7 +232,13 @@ namespace IxteNo.Mobile.Views
                 }
                 else
                 {
-                    Navigation.PushModalAsync(new OtpCodeOffline());
+                    Navigation.PushModalAsync(new MasterDetailPage
+                    {
+                        Master = new MasterPage(),
+                        Detail = new NavigationPage(new OtpCodeOffline()),
+                        IsPresented = false,
+                        IsGestureEnabled = true
+                    });
                 }
             }
             catch

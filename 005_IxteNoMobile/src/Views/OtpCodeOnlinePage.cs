@@ -172,7 +172,13 @@ namespace IxteNo.Mobile.Views
                     default:
                         Application.Current.MainPage.Navigation.PopModalAsync();
 
-                        Navigation.PushModalAsync(new OtpCodeOffline());
+                        Navigation.PushModalAsync(new MasterDetailPage
+                        {
+                            Master = new MasterPage(),
+                            Detail = new NavigationPage(new OtpCodeOffline()),
+                            IsPresented = false,
+                            IsGestureEnabled = true
+                        });
                         break;
                 }
             }

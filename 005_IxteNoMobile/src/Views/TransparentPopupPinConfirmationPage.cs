@@ -259,7 +259,7 @@ namespace IxteNo.Mobile.Views
                     var label = new Label
                     {
                         Text = "Por razões de segurança, de modo a " + action + " a partilha com " +
-                                         authorization.Consumer.Entity.Description + ", por favor autentique-se com recurso à impressão digital.",
+                                         (authorization.Consumer.Entity?.Description ?? "Cidadão Privado") + ", por favor autentique-se com recurso à impressão digital.",
                         FontSize = 18,
                         TextColor = Color.FromHex("#808080"),
                         HorizontalTextAlignment = TextAlignment.Start,
@@ -469,7 +469,7 @@ namespace IxteNo.Mobile.Views
                     var label = new Label
                     {
                         Text = "Por razões de segurança, de modo a " + action + " a partilha com " +
-                                         authorization.Consumer.Entity.Description + ", por favor autentique-se com recurso ao PIN.",
+                                         (authorization.Consumer.Entity?.Description ?? "Cidadão Privado") + ", por favor autentique-se com recurso ao PIN.",
                         FontSize = 18,
                         TextColor = Color.FromHex("#808080"),
                         HorizontalTextAlignment = TextAlignment.Start,

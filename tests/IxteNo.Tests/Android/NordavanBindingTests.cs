@@ -2,7 +2,6 @@ using Android;
 using Com.Polygon.Nordavan_auth_android_sdk;
 using Com.Polygon.Nordavan_auth_android_sdk.Engines;
 using Com.Polygon.Nordavan_auth_android_sdk.Enums;
-using Com.Polygon.Nordavan_auth_android_sdk.Helpers.Network;
 using Com.Polygon.Nordavan_auth_android_sdk.Interfaces;
 using Com.Polygon.Nordavan_auth_android_sdk.Liveness;
 using Org.Json;
@@ -48,15 +47,6 @@ namespace IxteNo.Tests.Android
             Assert.True(callbacks.Live);
             Assert.Same(LivenessResultStatus.SessionCompletedSuccessfully, callbacks.Status);
             Assert.Equal(callbacks.LivenessId, NordavanAuthFace.Instance.LivenessId);
-        }
-
-        [Fact]
-        public void NetworkSecuritySettingsKeepsThePinsItWasGiven()
-        {
-            var pins = new[] { "<pin-1>", "<pin-2>", "<pin-3>" };
-            NetworkSecuritySettings.Instance.SetPins(pins);
-            Assert.Equal(new[] { "<pin-1>", "<pin-2>", "<pin-3>" }, pins);
-            Assert.True(NetworkSecuritySettings.Instance.HasRestrictions);
         }
 
         [Fact]

@@ -3,6 +3,8 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using IxteNo.Business.Management;
+using IxteNo.Data.Components.Repository;
+using IxteNo.Mobile.Droid;
 using IxteNo.Mobile.Views;
 using Xamarin.Forms;
 using Xunit;
@@ -55,6 +57,7 @@ namespace IxteNo.Tests.Jobs
             Phone.Do("face live");
             Tap("INICIAR");
             On<FacialRecognitionSuccessPage>();
+            Assert.Equal(MainActivity.NordavanId, new NordaVanRepository().Get().NordaVan);
             Tap("SEGUINTE");
             On<CreateDataLogPage>();
             Type(1, "ana@example.org");

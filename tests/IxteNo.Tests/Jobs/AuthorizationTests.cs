@@ -13,14 +13,14 @@ namespace IxteNo.Tests.Jobs
     [Collection("Device")]
     public class AuthorizationTests : PhoneTest
     {
-        /// <summary>A consumer asks the citizen for an authorization of that type at the server's /stub/authorizations; answers its request number.</summary>
-        private string Ask(string type, string consumer = "Loja Exemplo")
+        /// <summary>A consumer (a company, or a citizen when given) asks the citizen for an authorization of that type at the server's /stub/authorizations; answers its request number.</summary>
+        private string Ask(string type, string consumer = "Loja Exemplo", object citizen = null)
         {
             using var http = new HttpClient();
             var asked = http.PostAsJsonAsync(Server.Urls.First() + "/stub/authorizations", new
             {
                 owner = Number, informationType = type, informationDescription = "Todos os atributos", validity = "2030-01-01 00:00", attributes = new[] { "Nome" },
-                consumer = new { description = consumer, nif = "500000000", code = "LOJA" }
+                consumer = citizen ?? new { description = consumer, nif = "500000000", code = "LOJA" }
             }).Result;
             return asked.Content.ReadFromJsonAsync<JsonElement>().Result.GetProperty("RequestNumber").GetString();
         }
@@ -48,7 +48,8 @@ namespace IxteNo.Tests.Jobs
         {
             LogIn();
             var approved = Ask("ALL_ATTRIBUTES");
-            var refused = Ask("ALL_ATTRIBUTES", "Loja Dois");
+            // The refused one is asked by a citizen, not a company.
+            var refused = Ask("ALL_ATTRIBUTES", citizen: new { nic = "11111111", firstName = "Rui", lastName = "Costa" });
             // Opened with the fingerprint, the app asks for the PIN to answer.
             Restart();
             On<Login>();
@@ -81,9 +82,9 @@ namespace IxteNo.Tests.Jobs
             Tap("Fechar");
             On<PendingAuthorizationsPage>();
             Tap("Pendentes");
-            Tap("Loja Dois");
+            Tap("Todos os atributos");
             Tap("Rejeitar");
-            On<TransparentPopupPinConfirmationPage>();
+            Assert.Contains("Por razões de segurança, de modo a rejeitar a partilha com Cidadão Privado, por favor autentique-se com recurso ao PIN.", On<TransparentPopupPinConfirmationPage>().Texts);
             Type(0, Pin);
             Tap("Confirmar");
             Shows("Rejeitou a autorização com sucesso");

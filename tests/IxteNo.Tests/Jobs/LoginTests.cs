@@ -105,6 +105,25 @@ namespace IxteNo.Tests.Jobs
         }
 
         [Fact]
+        public void WithTheNetworkBackGerarOpensTheOnlineCodeWhoseIconOpensTheMenu()
+        {
+            LogIn();
+            Phone.Do("net off");
+            Phone.Do("sleep");
+            // The last code runs out some seconds after the page comes up.
+            new MiscellaneousBc().Update("000000", DateTime.Now.AddSeconds(5));
+            Phone.Do("resume");
+            EnterPin(Pin);
+            On<OtpCodeOfflinePage>();
+            Phone.Do("net on");
+            Until(shown => shown.Items.Any(item => item.Text == "Gerar"));
+            Tap("Gerar");
+            On<OtpCodeOnline>();
+            Tap("HamburguerMenu.png");
+            On<MasterPage>();
+        }
+
+        [Fact]
         public void OnlineTheServersCodeIsTheOneThePhoneComputes()
         {
             LogIn();

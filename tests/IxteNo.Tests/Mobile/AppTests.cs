@@ -6,6 +6,7 @@ using IxteNo.Mobile.Droid;
 using IxteNo.Mobile.Views;
 using IxteNo.Tests.Jobs;
 using Rg.Plugins.Popup.Extensions;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xunit;
 
@@ -62,6 +63,20 @@ namespace IxteNo.Tests.Mobile
             Application.Current.MainPage.Navigation.PushPopupAsync(new TransparentPopupSuccessPage("Aceitou a autorização com sucesso"));
             SleepAndResume(activity);
             Assert.Null(TopModal);
+        }
+
+        [Fact]
+        public void TheBackKeyGoesToTheTopPopupWhichClosesUnlessItKeepsIt()
+        {
+            var activity = StartOnNewDevice();
+            var busy = new BusyPopUpPage();
+            Application.Current.MainPage.Navigation.PushPopupAsync(busy);
+            Application.Current.MainPage.Navigation.PushPopupAsync(new TransparentPopupSuccessPage("Aceitou a autorização com sucesso"));
+            activity.OnBackPressed();
+            Assert.Same(busy, PopupNavigation.Instance.PopupStack.Last());
+            activity.OnBackPressed();
+            Assert.Same(busy, PopupNavigation.Instance.PopupStack.Last());
+            Assert.False(activity.IsFinishing);
         }
     }
 }
