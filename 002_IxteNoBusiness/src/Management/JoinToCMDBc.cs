@@ -90,7 +90,7 @@ namespace IxteNo.Business.Management
                 livenessId = nordaVan.LivenessId
             };
 
-            return await _joinToCMDRestClient.ValidateTan(validatTanRequest, null);
+            return await _joinToCMDRestClient.ValidateTan(validatTanRequest, errorHandler);
         }
 
         public async Task<CreateCmdAccountResponse> ValidateOtp(string code, Action<Result> errorHandler)
@@ -112,7 +112,7 @@ namespace IxteNo.Business.Management
                 livenessId = nordaVan.LivenessId
             };
 
-            return await _joinToCMDRestClient.ValidateOtp(validatOtpRequest, null);
+            return await _joinToCMDRestClient.ValidateOtp(validatOtpRequest, errorHandler);
         }
     }
 }
