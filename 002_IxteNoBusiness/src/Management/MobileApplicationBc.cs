@@ -45,6 +45,11 @@ namespace IxteNo.Business.Management
                 _sessionBc.DeleteAll();
                 CredentialServiceBc.DeleteCredentials();
                 new DeviceInfoBc().DeleteAll();
+                return new GetOtpResponse
+                {
+                    Otp = "Não foi possível obter o código de segurança",
+                    HasAuthenticationProcess = true
+                };
             }
 
             var request = new GetOtpRequest
@@ -119,7 +124,7 @@ namespace IxteNo.Business.Management
             }
 
             getOtpResponse = response;
-            return serviceResult;
+            return response;
         }
 
         public async Task<ValidateBiometricAuthOTPResult_> ValidateBiometricOtpAuth(string otp, string mobileNumber, string samlProcesRef, System.Action<string> errorHandler = null)
