@@ -147,7 +147,7 @@ namespace IxteNo.Business.Management
 
                 return _nordaVanRestClient.SelfieCompare(selfieCompareRequest, errorHandler);
             }
-            else return null;
+            else return Task.FromResult<SelfieCompareResponse>(null);
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace IxteNo.Business.Management
             }
             catch (InvalidOperationException)
             {
-                return null;
+                return Task.FromResult<ValidateMobileResponse>(null);
             }
 
             ValidateMobileNumberRequest validateMobileNumberRequest = new ValidateMobileNumberRequest
@@ -256,7 +256,7 @@ namespace IxteNo.Business.Management
 
                 return _nordaVanRestClient.ValidateTanCode(validateTanCodeRequest, errorHandler);
             }
-            return null;
+            return Task.FromResult<ValidateMobileResponse>(null);
 
 
         }
