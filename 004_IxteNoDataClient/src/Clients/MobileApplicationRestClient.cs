@@ -52,7 +52,7 @@ namespace IxteNo.DataClient.Clients
                     return checkIRNStateResponse;
                 }
 
-                await Task.Delay(2000);
+                await Task.Delay(1000);
             }
 
             return null;
