@@ -237,7 +237,7 @@ namespace IxteNo.DataClient.Core
 
         public void PutAsText(string path, string model, Action<HttpResponseMessage> errorHandler = null)
         {
-            Execute(() => HttpClient.PutAsync(path, new StringContent(model)), null);
+            Execute(() => HttpClient.PutAsync(path, new StringContent(model)), errorHandler);
         }
 
         public T Get<T>(string path, Action<string> errorHandler = null)
@@ -263,6 +263,7 @@ namespace IxteNo.DataClient.Core
                     {
                         result = new MemoryStream();
                         await contentStream.CopyToAsync(result);
+                        result.Position = 0;
                         return httpResult;
                     }
                 }
