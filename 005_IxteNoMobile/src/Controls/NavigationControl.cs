@@ -16,7 +16,7 @@ namespace IxteNo.Mobile.Controls
         public static async void PushModalAsyncAndPopModalAsync(INavigation navigation, Page page, NavigationFlow navigationFlow)
         {
             _navigationFlow = navigationFlow;
-            navigation.PopModalAsync();
+            await navigation.PopModalAsync();
             await navigation.PushModalAsync(page, true);
         }
 
