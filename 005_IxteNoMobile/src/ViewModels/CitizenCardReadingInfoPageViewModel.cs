@@ -573,7 +573,7 @@ namespace IxteNo.Mobile.ViewModels
                 }
 
                 if(App.TakingBackPhoto){
-                    nordavanService.DeleteAllFiles("/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/");
+                    nordavanService.DeletePhoto("/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/" + backCCFilename);
                     await Navigation.PopModalAsync(true);
                     Device.BeginInvokeOnMainThread(async () =>
                     {
@@ -651,6 +651,7 @@ namespace IxteNo.Mobile.ViewModels
 
             if (_joinToCMDDataRepository.HasAny())
             {
+                join2cmdData = _joinToCMDDataRepository.Get();
                 if (Device.RuntimePlatform == "Android")
                 {
                     join2cmdData.PhotoPath = this.aux.AlbumPath.Replace(frontCCFilename, "");
@@ -717,14 +718,18 @@ namespace IxteNo.Mobile.ViewModels
                             image64 + backFile,
                             ErrorAction);
                         
+                    }
+                    catch (Exception e)
+                    {
+                        validateDocResponse = null;
+                    }
+                    finally
+                    {
                         // remove all photos from disk
                         nordavanService.DeletePhoto("/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/Compressedcc_front.jpg");
                         nordavanService.DeletePhoto("/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/Compressedcc_back.jpg");
                         nordavanService.DeletePhoto("/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/" + frontCCFilename);
                         nordavanService.DeletePhoto("/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/" + backCCFilename);
-                    }
-                    catch (Exception e)
-                    {
                     }
                 }
                 else if (Device.RuntimePlatform == "iOS")
@@ -790,7 +795,14 @@ namespace IxteNo.Mobile.ViewModels
                         validateDocResponsePooling = await _nordaVanBc.GetValidateDocumentPoolingResponse(isLastRequest, ErrorAction);
                         if (validateDocResponsePooling != null)
                         {
-                            if (validateDocResponsePooling.Code == "201" || validateDocResponsePooling.ApiErrorType == ApiErrorType.BlockedUser || validateDocResponsePooling.ApiErrorType == ApiErrorType.ExceedLivenessTokenAmount)
+                            if (validateDocResponsePooling.ApiErrorType == ApiErrorType.BlockedUser || validateDocResponsePooling.ApiErrorType == ApiErrorType.ExceedLivenessTokenAmount)
+                            {
+                                CloseSpinnerPopUp();
+                                await Navigation.PushModalAsync(new CitizenCardReadingSuccessPage(validateDocResponsePooling, null, validateDocResponsePooling.ApiErrorType == ApiErrorType.BlockedUser ? ErrorType.BlockedUser : ErrorType.ExceedLivenessTokenAmount), true);
+                                return;
+                            }
+
+                            if (validateDocResponsePooling.Code == "201")
                             {
                                 if(i == 14){
                                     CloseSpinnerPopUp();
@@ -798,7 +810,7 @@ namespace IxteNo.Mobile.ViewModels
                                     {
                                         Status = false
                                     };
-                                    await Navigation.PushModalAsync(new CitizenCardReadingSuccessPage(validateDocResponsePooling, null, ErrorType.BlockedUser), true);
+                                    await Navigation.PushModalAsync(new CitizenCardReadingSuccessPage(validateDocResponsePooling, null, ErrorType.LocalOrTimeOut), true);
                                     ShowInfoForFrontOfCard();
                                     return;
                                 }
@@ -806,9 +818,9 @@ namespace IxteNo.Mobile.ViewModels
                                 continue;
                             }
 
-                            if (validateDocResponsePooling.Status)
+                            if (validateDocResponsePooling.Status || validateDocResponsePooling.Message == "EXPIRED_CC_CARD" || validateDocResponsePooling.Message == "PROCESSED_FIELDS_VALIDATION_FAILED" || validateDocResponsePooling.Code == "104")
                             {
-                                if (_nordaVanRepository.HasAny())
+                                if (validateDocResponsePooling.Status && _nordaVanRepository.HasAny())
                                 {
                                     var nordaVan = _nordaVanRepository.Get();
                                     nordaVan.CanSign = validateDocResponsePooling.CanSign;
@@ -961,7 +973,12 @@ namespace IxteNo.Mobile.ViewModels
         
         private int CalculateImageQuality(double imageSize)
         {
-            double compressionRatio = 1 / imageSize * 100;
+            if (imageSize <= 0)
+            {
+                return 20;
+            }
+
+            double compressionRatio = Math.Min(1 / imageSize * 100, 20);
 
             return (int) compressionRatio;
         }
