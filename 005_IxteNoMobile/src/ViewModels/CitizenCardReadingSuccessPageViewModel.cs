@@ -212,7 +212,7 @@ namespace IxteNo.Mobile.ViewModels
             NextButtonCommand = new Command(Navigate);
         }
 
-        private void Navigate()
+        private async void Navigate()
         {
             if (!IsBusy)
             {
@@ -226,11 +226,11 @@ namespace IxteNo.Mobile.ViewModels
                 }
                 if (IsAndroid)
                 {
-                    Navigation.PushModalAsync( new FacialRecognitionInfoPage(ValidateDocResponse));
+                    await Navigation.PushModalAsync( new FacialRecognitionInfoPage(ValidateDocResponse));
                 }
                 if (IsIOS)
                 {
-                    Navigation.PushModalAsync(new FacialRecognitionInfoPageIOS(ValidateDocResponse));
+                    await Navigation.PushModalAsync(new FacialRecognitionInfoPageIOS(ValidateDocResponse));
                 }
                 IsBusy = false;
             }
