@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using IxteNo.Business.Management;
 using IxteNo.Data.Components.Repository;
 using IxteNo.Mobile.Controls;
@@ -130,7 +131,7 @@ namespace IxteNo.Mobile.ViewModels
             });
         }
 
-        private async void ValidateSecurityCodeByType(ConfirmSecurityCodeType confirmSecurityCodeType)
+        private async Task ValidateSecurityCodeByType(ConfirmSecurityCodeType confirmSecurityCodeType)
         {
             if (string.IsNullOrWhiteSpace(SecurityCode))
             {
@@ -321,7 +322,7 @@ namespace IxteNo.Mobile.ViewModels
                 IsBusy = true;
                 await Navigation.PushPopupAsync(new BusyPopUpPage());
 
-                ValidateSecurityCodeByType(ConfirmSecurityCodeType);
+                await ValidateSecurityCodeByType(ConfirmSecurityCodeType);
                 IsBusy = false;
             }
         }
