@@ -326,6 +326,7 @@ namespace IxteNo.Mobile.ViewModels
                                 ButtonIsEnabled = false;
                                 await Navigation.PushModalAsync(new HomePage());
                             });
+                            IsBusy = false;
                             return;
                         }
                         if (validateMobileNumberResponse.Code == "102")
@@ -336,6 +337,7 @@ namespace IxteNo.Mobile.ViewModels
                                 ButtonIsEnabled = false;
                                 await Navigation.PushModalAsync(new HomePage());
                             });
+                            IsBusy = false;
                             return;
                         }
 
