@@ -19,6 +19,7 @@ namespace IxteNo.Mobile.Views
             {
                 var offset = On<Xamarin.Forms.PlatformConfiguration.iOS>().SafeAreaInsets();
                 offset.Top = offset.Top + 25;
+                headerStack.Padding = offset;
             }
 
             AuthorizationDetailPageViewModel = new AuthorizationDetailPageViewModel(this, Navigation);
