@@ -291,10 +291,28 @@ namespace IxteNo.Mobile.Views
                         _lblErrorMesg.IsVisible = true;
                         _lblErrorMesg.Text = validateOtpFaResponse.Result.Message;
                     }
+                    else
+                    {
+                        _activityIndicator.IsVisible = false;
+                        _btnValidate.IsVisible = true;
+                        _entryOtpCode.IsEnabled = true;
+
+                        _lblErrorMesg.IsVisible = true;
+                        _lblErrorMesg.Text = "Ocorreu um erro ao validar o código, por favor tente mais tarde";
+                    }
                 }
             }
             catch (Exception)
             {
+                if (CredentialServiceBc.DoCredentialsExist())
+                {
+                    CredentialServiceBc.DeleteCredentials();
+                }
+
+                new SessionBc().DeleteAll();
+
+                await DisplayAlert("Informação", "Ocorreu um erro ao validar o código, por favor tente mais tarde", "OK");
+
                 MasterDetailPage masterDetailPage = new MasterDetailPage()
                 {
                     Master = new MasterPage(),
