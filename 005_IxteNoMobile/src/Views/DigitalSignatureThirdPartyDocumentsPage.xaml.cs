@@ -28,6 +28,7 @@ namespace IxteNo.Mobile.Views
 
                 var insets = On<Xamarin.Forms.PlatformConfiguration.iOS>().SafeAreaInsets();
                 insets.Top += 25;
+                Padding = insets;
             }
             // The view model gets both the page and its Navigation; making it the BindingContext
             // points every binding in the page's XAML at it.
