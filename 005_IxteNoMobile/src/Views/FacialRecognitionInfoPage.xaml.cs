@@ -29,6 +29,12 @@ namespace IxteNo.Mobile.Views
         public FacialRecognitionInfoPage(ValidateDocumentResponse validateDocResponse)
         {
             InitializeComponent();            
+            if (Device.RuntimePlatform == Device.iOS)
+            {
+                var safeInsets = On<Xamarin.Forms.PlatformConfiguration.iOS>().SafeAreaInsets();
+                safeInsets.Top += 25;
+                headerStack.Padding = safeInsets;
+            }
             FacialRecognitionInfoPageViewModel = new FacialRecognitionInfoPageViewModel(this, Navigation);
             FacialRecognitionInfoPageViewModel.ValidateDocResponse = validateDocResponse;
             BindingContext = FacialRecognitionInfoPageViewModel;
