@@ -40,15 +40,17 @@ namespace IxteNo.Mobile.Views
                     HeightScreenLabel.Text = DeviceDisplay.MainDisplayInfo.Height.ToString();
                     DensityLabel.Text = DeviceDisplay.MainDisplayInfo.Density.ToString();
                     // Accepts a move only if the new left/top is at least 0 and the right/bottom
-                    // is under 200. For example, with Width 20 and TranslationX 50, TotalX 120
+                    // is under 200. For example, on Android with Width 20 and TranslationX 50, TotalX 120
                     // gives 190 and moves, but TotalX 140 gives 210 and the view stays put.
-                    if ((this.TranslationX + e.TotalX + this.Width < 200) &&
-                        (this.TranslationX + e.TotalX >= 0) && (this.TranslationY + e.TotalY + this.Height < 200) && (this.TranslationY + e.TotalY >= 0))
+                    // On Android TotalX is added to the current translation; elsewhere it
+                    // replaces it.
+                    var newX = (Device.RuntimePlatform == "Android" ? this.TranslationX : 0) + e.TotalX;
+                    var newY = (Device.RuntimePlatform == "Android" ? this.TranslationY : 0) + e.TotalY;
+                    if ((newX + this.Width < 200) &&
+                        (newX >= 0) && (newY + this.Height < 200) && (newY >= 0))
                     {
-                        // On Android TotalX is added to the current translation; elsewhere it
-                        // replaces it.
-                        this.TranslationX = (Device.RuntimePlatform == "Android" ? this.TranslationX : 0) + e.TotalX;
-                        this.TranslationY = (Device.RuntimePlatform == "Android" ? this.TranslationY : 0) + e.TotalY;
+                        this.TranslationX = newX;
+                        this.TranslationY = newY;
                     }
                     break;
                 case GestureStatus.Completed:
