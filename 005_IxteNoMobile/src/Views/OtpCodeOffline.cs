@@ -19,6 +19,7 @@ namespace IxteNo.Mobile.Views
         {
             NavigationPage.SetHasNavigationBar(this, false);
             Content = LayoutBuilder();
+            Device.StartTimer(TimeSpan.FromSeconds(0.02), OnTimer);
         }
 
         protected void OnCopyClick()
@@ -43,7 +44,7 @@ namespace IxteNo.Mobile.Views
             try
             {
                 lblSecurityCode.TextColor = Color.Black;
-                if (Connectivity.NetworkAccess == NetworkAccess.Internet)
+                if (Connectivity.NetworkAccess != NetworkAccess.Internet)
                 {
                     circularProgressControl.Progress = 0;
                     BtnGenerateTotp.BackgroundColor = Device.OnPlatform(

@@ -124,6 +124,21 @@ namespace IxteNo.Tests.Jobs
         }
 
         [Fact]
+        public void OfflineGerarOpensTheOfflineCodePageWhoseOwnGerarComputesTheCode()
+        {
+            LogIn();
+            Until(shown => shown.Items.Any(item => item.Text == "Gerar"));
+            Phone.Do("net off");
+            Tap("Gerar");
+            On<OtpCodeOffline>();
+            // Its Gerar comes on when the page's countdown has run out, about a minute on.
+            Phone.Do("wait 80");
+            Until(shown => shown.Items.Any(item => item.Text == "Gerar"));
+            Tap("Gerar");
+            Assert.Contains(ShownCode(), OfflineCodes());
+        }
+
+        [Fact]
         public void OnlineTheServersCodeIsTheOneThePhoneComputes()
         {
             LogIn();
