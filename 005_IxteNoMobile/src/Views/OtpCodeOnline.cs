@@ -44,6 +44,8 @@ namespace IxteNo.Mobile.Views
 
         int firstRun = 0;
 
+        private bool _timerRunning;
+
         private Label _lblOtpCode = new Label();
 
         private Label _lblServiceProvider = new Label();
@@ -61,6 +63,8 @@ namespace IxteNo.Mobile.Views
             ShowBiometricAuthButton = false;
 
             circularProgressControl = new CircularProgressControl();
+
+            _timerRunning = true;
 
             Device.StartTimer(TimeSpan.FromSeconds(0.02), OnTimer);
 
@@ -168,10 +172,10 @@ namespace IxteNo.Mobile.Views
 
             miscellaneous = _miscellaneousBc.Get();
 
-            if ((App.IsPushNotificationFirstCycle == false && App.AppIsOnStart == true && App.AppIsOnResume == false && miscellaneous.IsPushNotification == true && Device.RuntimePlatform == Device.iOS) ||
+            if (miscellaneous != null && ((App.IsPushNotificationFirstCycle == false && App.AppIsOnStart == true && App.AppIsOnResume == false && miscellaneous.IsPushNotification == true && Device.RuntimePlatform == Device.iOS) ||
                 (App.IsPushNotificationFirstCycle == false && App.AppIsOnStart == false && App.AppIsOnResume == true && miscellaneous.IsPushNotification == true && Device.RuntimePlatform == Device.iOS) ||
                 (App.IsPushNotificationFirstCycle == true && App.PushNotificationFromForegroundMode == true && miscellaneous.IsPushNotification == true && Device.RuntimePlatform == Device.iOS) ||
-                Device.RuntimePlatform == Device.Android)
+                Device.RuntimePlatform == Device.Android))
             {
                 miscellaneous.IsPushNotification = false;
                 _miscellaneousBc.Update(miscellaneous);
@@ -182,7 +186,7 @@ namespace IxteNo.Mobile.Views
 
             miscellaneous = _miscellaneousBc.Get();
 
-            string processId = miscellaneous.SamlProcessRef;
+            string processId = miscellaneous?.SamlProcessRef;
 
             App.IsPushNotificationFirstCycle = false;
         }
@@ -329,6 +333,13 @@ namespace IxteNo.Mobile.Views
             BtnBlocked = DateTime.Now;
 
             LastGeneratedOtp = DateTime.Now;
+
+            if (!_timerRunning)
+            {
+                _timerRunning = true;
+                circularProgressControl.Progress = 0;
+                Device.StartTimer(TimeSpan.FromSeconds(0.02), OnTimer);
+            }
 
             GetOtpOnline();
 
@@ -512,7 +523,7 @@ namespace IxteNo.Mobile.Views
 
             await Navigation.PushPopupAsync(new BusyPopUpPage()); //Mostrar ecrã de loading para garantir que o código recebido é o mais recente
 
-            var biometricSensorAvailable = await CrossFingerprint.Current.IsAvailableAsync(true);
+            var biometricSensorAvailable = await CrossFingerprint.Current.IsAvailableAsync(false);
 
             if (biometricSensorAvailable == true)
             {
@@ -557,6 +568,24 @@ namespace IxteNo.Mobile.Views
                                 await DisplayAlert("Error", "Algo correu mal, por favor tente mais tarde", "OK");
                             }
                         }
+                        else
+                        {
+                            if (PopupNavigation.Instance.PopupStack.Count != 0)
+                            {
+                                await Navigation.PopPopupAsync(true); //Parar o ecrã de loading
+                            }
+
+                            BtnBiometricAuth.IsEnabled = true;
+                        }
+                    }
+                    else
+                    {
+                        if (PopupNavigation.Instance.PopupStack.Count != 0)
+                        {
+                            await Navigation.PopPopupAsync(true); //Parar o ecrã de loading
+                        }
+
+                        BtnBiometricAuth.IsEnabled = true;
                     }
                 }
                 else
@@ -669,6 +698,7 @@ namespace IxteNo.Mobile.Views
                 _lblOtpCode.FontSize = 70;
                 BtnGenerateOtp.BackgroundColor = Device.OnPlatform(Color.FromHex("#3c5dbc"), Color.FromHex("#3c5dbc"), Color.FromHex("#3c5dbc"));
 
+                _timerRunning = false;
                 return false;
             }
             else
@@ -689,7 +719,7 @@ namespace IxteNo.Mobile.Views
 
                 new SessionBc().DeleteAll();
 
-                Task.Run(() => Navigation.PushModalAsync(new Registration()));
+                Device.BeginInvokeOnMainThread(() => Navigation.PushModalAsync(new Registration()));
             }
             else
             {
