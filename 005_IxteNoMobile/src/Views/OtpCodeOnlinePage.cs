@@ -140,7 +140,7 @@ namespace IxteNo.Mobile.Views
 
                     }
 
-                    if (progressBar.Progress >= 5)
+                    if (arg >= 1)
                     {
                         arg = 0;
                         _lblOtpCode.Text = "-";
@@ -251,24 +251,36 @@ namespace IxteNo.Mobile.Views
             {
                 _firstCycle = false;
                 _firstRun = 1;
-                OtpResult();
+                RunOtpResult();
             }
             else
             {
                 if (_firstRun == 1)
                 {
                     _firstRun = 2;
-                    OtpResult();
+                    RunOtpResult();
                 }
                 else
                 {
                     if (result > 0 == true && _firstRun == 2)
                     {
-                        OtpResult();
+                        RunOtpResult();
                     }
                 }
             }
 
+        }
+
+        private async void RunOtpResult()
+        {
+            try
+            {
+                await OtpResult();
+            }
+            catch
+            {
+                await DisplayAlert("Informação", "Código indisponível, por favor reinicie a aplicação", "OK");
+            }
         }
 
         /// <summary>
@@ -373,6 +385,7 @@ namespace IxteNo.Mobile.Views
                             )
                             {
                                 tempQueue.Enqueue(authorization);
+                                break;
                             }
                         }
                     }
@@ -441,7 +454,7 @@ namespace IxteNo.Mobile.Views
 
                 }
 
-                if (progressBar.Progress >= 5)
+                if (arg >= 1)
                 {
                     arg = 0;
                     _lblOtpCode.Text = "-";
@@ -1328,7 +1341,7 @@ namespace IxteNo.Mobile.Views
 
         protected async void OnBiometricAuthButtonClick(object sender, EventArgs e)
         {
-            bool isAvailable = await CrossFingerprint.Current.IsAvailableAsync(true);
+            bool isAvailable = await CrossFingerprint.Current.IsAvailableAsync(false);
 
             if (isAvailable == true)
             {
