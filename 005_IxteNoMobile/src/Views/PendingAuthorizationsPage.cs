@@ -29,6 +29,8 @@ namespace IxteNo.Mobile.Views
         private BoxView          _pendingSeparationLine     = new BoxView();
         private BoxView          _historySeparationLine     = new BoxView();
         private bool             _isPendingAuthorization    = false;
+        private readonly HashSet<ListView> _listViewsWithClickBehavior = new HashSet<ListView>();
+        private EventHandler<SelectedItemChangedEventArgs> _pendingRetryHandler;
         
         
         public PendingAuthorizationsPage(bool IsPendingAuthorization)
@@ -201,16 +203,19 @@ namespace IxteNo.Mobile.Views
                         {
                             // Is not processed - telephone auth
                             authorizationQueue.Enqueue(authorization);
+                            break;
                         }
                         else if(authorization.InformationType.Code != "PHONE_AUTHENT"  && ((authorization.IsReplyDeadlineExpired.HasValue && !authorization.IsReplyDeadlineExpired.Value) && authorization.AuthorizationStatus.Code == "PENDING" && (authorizationRequest.RequestStatus.Code == "PROCESSING" || authorizationRequest.RequestStatus.Code == "ACCEPTED" || authorizationRequest.RequestStatus.Code == "REFUSED"))) 
                         {
                             // Pending offline auth and unanswered or accepted online
                             authorizationQueue.Enqueue(authorization);
+                            break;
                         }
                         else if (authorization.InformationType.Code != "PHONE_AUTHENT" && (!authorization.IsReplyDeadlineExpired.HasValue && authorization.AuthorizationStatus.Code == "PENDING") && (authorizationRequest.RequestStatus.Code == "PROCESSING" || authorizationRequest.RequestStatus.Code == "ACCEPTED" || authorizationRequest.RequestStatus.Code == "REFUSED"))
                         {
                             // Offline auth without reply deadline that is still pending
                             authorizationQueue.Enqueue(authorization);
+                            break;
                         }
                     }
                 }
@@ -322,6 +327,8 @@ namespace IxteNo.Mobile.Views
         
         private void ClickOnListViewBehavior(ListView listView)
         {
+            if (!_listViewsWithClickBehavior.Add(listView))
+                return;
             listView.ItemSelected += (o, e) =>
             {
                 if (e.SelectedItem is Model.AuthorizationEntity.Authorization)
@@ -426,11 +433,13 @@ namespace IxteNo.Mobile.Views
 
                 _stackListView.Children.Add(_pendingListView);
                 
-                _pendingListView.ItemSelected += (o, evt) =>
+                _pendingListView.ItemSelected -= _pendingRetryHandler;
+                _pendingRetryHandler = (o, evt) =>
                 {
                     _pendingListView.SelectedItem = null;
                     PendingAuthorizationsButton(sender, e);
                 };
+                _pendingListView.ItemSelected += _pendingRetryHandler;
             }
             else
             {
@@ -447,16 +456,19 @@ namespace IxteNo.Mobile.Views
                         {
                             // Pending telephone or QR code auth
                             authorizationQueue.Enqueue(authorization);
+                            break;
                         }
                         else if(authorization.InformationType.Code != "PHONE_AUTHENT" && authorization.InformationType.Code != "QR_AUTHENT" && ((authorization.IsReplyDeadlineExpired.HasValue && !authorization.IsReplyDeadlineExpired.Value) && authorization.AuthorizationStatus.Code == "PENDING" && (authorizationRequest.RequestStatus.Code == "PROCESSING" || authorizationRequest.RequestStatus.Code == "ACCEPTED" || authorizationRequest.RequestStatus.Code == "REFUSED"))) 
                         {
                             // Pending offline auth and unanswered or accepted online
                             authorizationQueue.Enqueue(authorization);
+                            break;
                         }
                         else if (authorization.InformationType.Code != "PHONE_AUTHENT" && authorization.InformationType.Code != "QR_AUTHENT" && (!authorization.IsReplyDeadlineExpired.HasValue && authorization.AuthorizationStatus.Code == "PENDING") && (authorizationRequest.RequestStatus.Code == "PROCESSING" || authorizationRequest.RequestStatus.Code == "ACCEPTED" || authorizationRequest.RequestStatus.Code == "REFUSED"))
                         {
                             // Offline auth without reply deadline that is still pending
                             authorizationQueue.Enqueue(authorization);
+                            break;
                         }
                     }
                 }
@@ -570,6 +582,7 @@ namespace IxteNo.Mobile.Views
 
                 _stackListView.Children.Add(_pendingListView);
 
+                _pendingListView.ItemSelected -= _pendingRetryHandler;
                 ClickOnListViewBehavior(_pendingListView);
             }
         }
@@ -681,6 +694,7 @@ namespace IxteNo.Mobile.Views
                                          (authorizationRequest.RequestStatus.Code            == "UNANSWERED")))
                             {
                                 authorizationQueue.Enqueue(authorization);
+                                break;
                             }
                         }
                     }

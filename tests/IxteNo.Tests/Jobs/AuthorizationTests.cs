@@ -41,6 +41,12 @@ namespace IxteNo.Tests.Jobs
             Assert.Equal(new[] { "Loja Exemplo | Todos os atributos | 01/01/2030" }, pending);
             Tap("Histórico");
             Assert.Equal("Loja Antiga | Activa | Todos os atributos | 01/01/2030", Phone.Screen().Items.Single(item => item.Kind == "row").Text);
+
+            // Back on the tab, a tap on the row opens its page once.
+            Tap("Pendentes");
+            Tap("Loja Exemplo");
+            On<ManageAuthorizationsPage>();
+            Assert.Single(Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack, page => page is Xamarin.Forms.MasterDetailPage { Detail: Xamarin.Forms.NavigationPage { CurrentPage: ManageAuthorizationsPage } });
         }
 
         [Fact]
