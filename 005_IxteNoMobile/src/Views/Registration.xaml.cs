@@ -83,6 +83,7 @@ namespace IxteNo.Mobile.Views
 		                                IsGestureEnabled = true
 	                                };
 	                                Navigation.PushModalAsync(masterDetailpage);
+	                                return;
                                 }
                             }
                         }
@@ -236,6 +237,7 @@ namespace IxteNo.Mobile.Views
             }
             catch (Exception)
             {
+	            new SessionBc().DeleteAll();
 	            Application.Current.MainPage.Navigation.PopModalAsync();
 	            var masterDetailpage = new MasterDetailPage
 	            {
@@ -599,8 +601,6 @@ namespace IxteNo.Mobile.Views
                                     HorizontalOptions = LayoutOptions.Fill,
                                     Children =
                                     {
-                                        labelTitlePrefix,
-                                        labelTitlePhoneNumber
                                     }
                                 }
                             },
