@@ -274,12 +274,12 @@ namespace IxteNo.Mobile.Views
 
         async void action(object sender, EventArgs e)
         {
-            bool biometricSensorAvailable = await CrossFingerprint.Current.IsAvailableAsync(allowAlternativeAuthentication: true);
+            bool biometricSensorAvailable = await CrossFingerprint.Current.IsAvailableAsync(allowAlternativeAuthentication: false);
 
             if (biometricSensorAvailable)
             {
                 var auth = await CrossFingerprint.Current.AuthenticateAsync(new AuthenticationRequestConfiguration(
-                        "Por razões de segurança de modo a autenticar-se em {0}, por favor utilize a impressão digital ou o reconhecimento facial".ToString())
+                        "Por razões de segurança de modo a autenticar-se no Portal Autenticação.Gov, por favor utilize a impressão digital ou o reconhecimento facial".ToString())
                     {
                         AllowAlternativeAuthentication = false
                     }
@@ -296,6 +296,11 @@ namespace IxteNo.Mobile.Views
                         "Algo correu mal, por favor tente mais tarde".ToString(), "OK".ToString());
                 }
 
+            }
+            else
+            {
+                await DisplayAlert("Erro",
+                    "A autenticação por impressão digital ou reconhecimento facial não está disponível neste dispositivo", "OK");
             }
         }
 
