@@ -879,7 +879,6 @@ namespace IxteNo.Mobile.Views
                     };
 
                     await Navigation.PushModalAsync(MasterDetailPage);
-                    return;
                 }
 
                 if (!_authorizationServiceBc.IsPendingAuthorization(_authorization))
@@ -892,8 +891,6 @@ namespace IxteNo.Mobile.Views
                         IsGestureEnabled = true
                     };
                     await Navigation.PushModalAsync((MasterDetailPage));
-
-                    return;
                 }
                 App.IsModalScreenUp = false;
                 ClosePopUp();
