@@ -59,7 +59,7 @@ namespace IxteNo.Mobile.Droid
             intent.SetType("application/pdf");
             intent.PutExtra(Intent.ExtraTitle, "invoice.pdf");
 
-            intent.PutExtra(DocumentsContract.ExtraInitialUri, directoryPath.ToString());
+            intent.PutExtra(DocumentsContract.ExtraInitialUri, directoryPath);
 
             ((Activity)(FormsAppCompatActivity)MainActivity.CONTEXT).StartActivityForResult(intent, CREATE_FILE);
 
@@ -69,12 +69,18 @@ namespace IxteNo.Mobile.Droid
         {
             try
             {
-                var pfd = MainActivity.CONTEXT.ContentResolver.OpenFileDescriptor(Uri.Parse(uri), "w");
+                var pfd = MainActivity.CONTEXT.ContentResolver.OpenFileDescriptor(Uri.Parse(uri), "wt");
                 var fileOutputStream = new FileOutputStream(pfd.FileDescriptor);
-                fileOutputStream.Write(PDFSigned);
-                // Let the document provider know you're done by closing the stream.
-                fileOutputStream.Close();
-                pfd.Close();
+                try
+                {
+                    fileOutputStream.Write(PDFSigned);
+                }
+                finally
+                {
+                    // Let the document provider know you're done by closing the stream.
+                    fileOutputStream.Close();
+                    pfd.Close();
+                }
             }
             catch (System.IO.FileNotFoundException)
             {
@@ -96,7 +102,7 @@ namespace IxteNo.Mobile.Droid
 
                 try
                 {
-                    ((Activity)(FormsAppCompatActivity)MainActivity.CONTEXT).StartActivityForResult(intent, 4);
+                    ((Activity)(FormsAppCompatActivity)MainActivity.CONTEXT).StartActivityForResult(chooserIntent, 4);
                 }
                 catch (ActivityNotFoundException)
                 {
@@ -142,7 +148,7 @@ namespace IxteNo.Mobile.Droid
                         }
 
 
-                        ((Activity)(FormsAppCompatActivity)MainActivity.CONTEXT).StartActivityForResult(intent, 4);
+                        ((Activity)(FormsAppCompatActivity)MainActivity.CONTEXT).StartActivityForResult(chooserIntent, 4);
                         return true;
                     }
                     catch (System.Exception)
@@ -172,10 +178,16 @@ namespace IxteNo.Mobile.Droid
 
                 var pfd = MainActivity.CONTEXT.ContentResolver.OpenFileDescriptor(uri, "w");
                 var fileOutputStream = new FileOutputStream(pfd.FileDescriptor);
-                fileOutputStream.Write(data);
-                // Let the document provider know you're done by closing the stream.
-                fileOutputStream.Close();
-                pfd.Close();
+                try
+                {
+                    fileOutputStream.Write(data);
+                }
+                finally
+                {
+                    // Let the document provider know you're done by closing the stream.
+                    fileOutputStream.Close();
+                    pfd.Close();
+                }
 
                 return uri.ToString();
             }
