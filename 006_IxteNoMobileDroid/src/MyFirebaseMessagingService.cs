@@ -68,6 +68,8 @@ namespace IxteNo.Mobile.Droid
 
             var processIdInt = -1;
             var mobileCitizenIdInt = -1;
+            int.TryParse(processId, out processIdInt);
+            int.TryParse(mobileCitizenId, out mobileCitizenIdInt);
 
             
             if (notificationBody.Contains("Código de segurança: "))
