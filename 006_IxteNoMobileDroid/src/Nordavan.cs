@@ -132,7 +132,7 @@ namespace IxteNo.Mobile.Droid
                 File.Delete(path);
 
 
-                var deleteResult = File.Exists(path);
+                var deleteResult = !File.Exists(path);
                 return deleteResult;
             }
             else
@@ -169,6 +169,9 @@ namespace IxteNo.Mobile.Droid
                     bitmapPhoto.Compress(Bitmap.CompressFormat.Jpeg, quality, outImage);
                     outImage.Close();
                 }
+
+                bitmapPhoto.Recycle();
+                bitmapPhoto.Dispose();
             }
         }
 

@@ -27,6 +27,12 @@ namespace Android.Graphics
             return true;
         }
 
+        /// <summary>Frees the pixels; the stand-in drops the encoded bytes.</summary>
+        public void Recycle()
+        {
+            Encoded = null;
+        }
+
         public sealed class CompressFormat
         {
             public static readonly CompressFormat Jpeg = new CompressFormat();
