@@ -155,7 +155,7 @@ namespace IxteNo.Model.AuthorizationEntity
                 }
                 else
                 {
-                    foreach(var r in AuthorizationRequests)
+                    foreach(var r in AuthorizationRequests ?? new AuthorizationRequest[0])
                     {
                         if((this.InformationType.Code == "PHONE_AUTHENT" || this.InformationType.Code == "QR_AUTHENT") && r.RequestStatus.Code == "ACCEPTED")
                         {
@@ -184,7 +184,7 @@ namespace IxteNo.Model.AuthorizationEntity
                 {
                     if(this.InformationType.Code == "PHONE_AUTHENT" && AuthorizationStatus.Code == "PENDING")
                     {
-                        foreach(var r in AuthorizationRequests)
+                        foreach(var r in AuthorizationRequests ?? new AuthorizationRequest[0])
                         {
                             if(r.RequestStatus.Code == "ACCEPTED")
                             {
