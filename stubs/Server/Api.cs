@@ -1,4 +1,4 @@
-// Stand-in for the back end: the endpoints that 004_IxteNoDataClient's REST clients call, one host, the path telling the services apart.
+// Stand-in for the back end: the endpoints that IxteNo.DataClient's REST clients call, one host, the path telling the services apart.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -581,7 +581,7 @@ namespace Server
             CitizenName = new { FirstName = firstName, LastName = lastName }
         };
 
-        // An authorization as the app reads it (007 AuthorizationEntity.Authorization).
+        // An authorization as the app reads it (IxteNo.Model AuthorizationEntity.Authorization).
         public static object ToJson(Authz a)
         {
             var names = a.Owner.Name.Split(' ', 2);

@@ -161,7 +161,7 @@ namespace Server
         public static string Hex(int bytes) => Convert.ToHexString(RandomNumberGenerator.GetBytes(bytes)).ToLowerInvariant();
         public string NextNumber(string prefix) => prefix + DateTime.Now.ToString("yyyyMMdd") + (++_counter).ToString("D5");
 
-        // The app's own TOTP (003): 60-second steps since the epoch, 6 digits, HMAC-SHA1 of the secret key.
+        // The app's own TOTP (IxteNo.Common): 60-second steps since the epoch, 6 digits, HMAC-SHA1 of the secret key.
         public static string Totp(byte[] key, long step) => TOTP.GenerateTOTP(key, step.ToString("X16"), 6);
         public static long Step(DateTime utc) => (long)(utc - DateTime.UnixEpoch).TotalMilliseconds / 60000;
 

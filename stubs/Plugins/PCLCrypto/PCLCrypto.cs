@@ -1,4 +1,4 @@
-// Stand-in for PCLCrypto (WinRTCrypto, NetFxCrypto): the calls of 003 TOTP and 004 Crypto, handed on to System.Security.Cryptography.
+// Stand-in for PCLCrypto (WinRTCrypto, NetFxCrypto): the calls of IxteNo.Common TOTP and IxteNo.DataClient Crypto, handed on to System.Security.Cryptography.
 using System.Security.Cryptography;
 
 namespace PCLCrypto

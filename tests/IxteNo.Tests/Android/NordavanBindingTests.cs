@@ -9,7 +9,7 @@ using Xunit;
 
 namespace IxteNo.Tests.Android
 {
-    /// <summary>The SDK binding (001) as the app calls it, over the device's Java side; callbacks arrive on the main thread.</summary>
+    /// <summary>The SDK binding (IxteNo.NordaVan-Auth-Android) as the app calls it, over the device's Java side; callbacks arrive on the main thread.</summary>
     [Collection("Device")]
     public class NordavanBindingTests
     {

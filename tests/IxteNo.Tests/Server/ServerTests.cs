@@ -16,7 +16,7 @@ using Xunit;
 
 namespace IxteNo.Tests.Server
 {
-    /// <summary>The Bcs through 004's REST clients over HTTP, sent by IXTENO_SERVER_URL to the back end's stand-in on a free loopback port.</summary>
+    /// <summary>The Bcs through IxteNo.DataClient's REST clients over HTTP, sent by IXTENO_SERVER_URL to the back end's stand-in on a free loopback port.</summary>
     [Collection("Device")]
     public class ServerTests : IAsyncLifetime
     {
