@@ -279,7 +279,7 @@ namespace IxteNo.Mobile.Views
             if (biometricSensorAvailable)
             {
                 var auth = await CrossFingerprint.Current.AuthenticateAsync(new AuthenticationRequestConfiguration(
-                        "Por razões de segurança de modo a autenticar-se no Portal Autenticação.Gov, por favor utilize a impressão digital ou o reconhecimento facial".ToString())
+                        "Por razões de segurança de modo a autenticar-se no Portal Autenticação.Gov, por favor utilize a impressão digital ou o reconhecimento facial")
                     {
                         AllowAlternativeAuthentication = false
                     }
@@ -287,13 +287,13 @@ namespace IxteNo.Mobile.Views
 
                 if (auth.Authenticated)
                 {
-                    await DisplayAlert($"{"Sucesso".ToString()}", 
-                        "Aceitou a autenticação com sucesso".ToString(), "OK".ToString());
+                    await DisplayAlert("Sucesso", 
+                        "Aceitou a autenticação com sucesso", "OK");
                 }
                 else
                 {
-                    await DisplayAlert($"{"Error".ToString()}", 
-                        "Algo correu mal, por favor tente mais tarde".ToString(), "OK".ToString());
+                    await DisplayAlert("Error", 
+                        "Algo correu mal, por favor tente mais tarde", "OK");
                 }
 
             }
