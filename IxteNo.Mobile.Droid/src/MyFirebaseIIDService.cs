@@ -55,7 +55,7 @@ namespace IxteNo.Mobile.Droid
 
         void UnauthorizedAction( IxteNo.Model.Service.Result result )
         {
-            if( result.Code == 401.ToString() )
+            if( result.Code == "401" )
             {
                 // check if exists credentials on account store
                 if( CredentialServiceBc.DoCredentialsExist() )

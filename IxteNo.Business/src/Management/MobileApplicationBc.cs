@@ -76,22 +76,22 @@ namespace IxteNo.Business.Management
 
             if (serviceResult != null)
             {
-                    if (serviceResult.statusCode == 306.ToString() || serviceResult.statusCode == 200.ToString())
+                    if (serviceResult.statusCode == "306" || serviceResult.statusCode == "200")
                     {
                         response.Otp = serviceResult.Otp;
                         response.ServiceProvider = string.IsNullOrEmpty(serviceResult.ServiceProvider) ? string.Empty : serviceResult.ServiceProvider;
                         response.HasAuthenticationProcess = false;
                         response.isEIDASAuthentication = serviceResult.isEIDASAuthentication;
                     }
-                    else if (serviceResult.statusCode == 307.ToString())
+                    else if (serviceResult.statusCode == "307")
                     {
                     }
-                    else if (serviceResult.statusCode == 308.ToString())
+                    else if (serviceResult.statusCode == "308")
                     {
                         var generateSecretKeySuccessfully = _sessionBc.GenerateSecretKey(
                             new Action<Result>(erroHandler =>
                             {
-                                if (erroHandler.Code == 401.ToString())
+                                if (erroHandler.Code == "401")
                                 {
                                     if (CredentialServiceBc.DoCredentialsExist())
                                     {
@@ -103,19 +103,19 @@ namespace IxteNo.Business.Management
 
                         response.HasAuthenticationProcess = true;
                     }
-                    else if (serviceResult.statusCode == (11.ToString()) ||
-                             serviceResult.statusCode == (4.ToString()) ||
-                             serviceResult.statusCode == (305.ToString()) )
+                    else if (serviceResult.statusCode == "11" ||
+                             serviceResult.statusCode == "4" ||
+                             serviceResult.statusCode == "305" )
                     {
                         _sessionBc.DeleteAll();
                         CredentialServiceBc.DeleteCredentials();
                         response.HasAuthenticationProcess = true;
                     }
-                    else if (serviceResult.statusCode == (14.ToString()) || serviceResult.statusCode == (700.ToString()))
+                    else if (serviceResult.statusCode == "14" || serviceResult.statusCode == "700")
                     {
                         response.HasAuthenticationProcess = true;
                     }
-                    else if (serviceResult.statusCode == (1.ToString()) || serviceResult.statusCode == (900.ToString()))
+                    else if (serviceResult.statusCode == "1" || serviceResult.statusCode == "900")
                     {
                         response.HasAuthenticationProcess = false;
                     }                    

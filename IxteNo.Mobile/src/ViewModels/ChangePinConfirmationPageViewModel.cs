@@ -96,7 +96,7 @@ namespace IxteNo.Mobile.ViewModels
 
                 if (changePinConfirmationResponse != null)
                 {
-                    if (changePinConfirmationResponse.Result.Code == 200.ToString())
+                    if (changePinConfirmationResponse.Result.Code == "200")
                     {
                         CloseSpinnerPopUp();
 
@@ -163,7 +163,7 @@ namespace IxteNo.Mobile.ViewModels
                             if (CreateAppRegistrationResponse != null)
                             {
 
-                                if (CreateAppRegistrationResponse.StatusCode.Code == 3.ToString())
+                                if (CreateAppRegistrationResponse.StatusCode.Code == "3")
                                 {
 
                                     CredentialServiceBc.SavePropertyAndData("Password", DefinitivePin);
@@ -189,7 +189,7 @@ namespace IxteNo.Mobile.ViewModels
                                         Model.Entity.FcmToken fcmToken = _fcmTokenRepository.Get();
                                         Model.Service.Result fcmRegistrationResponse = _fcmTokenBc.FcmRegistration(session.JsonWebToken, session.MobileNumber, session.SerialKey, fcmToken.Token, UnauthorizedAction);
 
-                                        if (fcmRegistrationResponse.Code != 401.ToString())
+                                        if (fcmRegistrationResponse.Code != "401")
                                         {
                                             MasterDetailPage MasterDetailPage = new MasterDetailPage
                                             {
@@ -237,7 +237,7 @@ namespace IxteNo.Mobile.ViewModels
                                         await Navigation.PushModalAsync(MasterDetailPage);
                                     }
                                 }
-                                else if (CreateAppRegistrationResponse.StatusCode.Code != 3.ToString())
+                                else if (CreateAppRegistrationResponse.StatusCode.Code != "3")
                                 {
                                     await Page.DisplayAlert("Informação", "Ocorreu um erro ao validar o código, por favor tente mais tarde", "OK");
                                 }
@@ -266,7 +266,7 @@ namespace IxteNo.Mobile.ViewModels
                         }
 
                     }
-                    else if (changePinConfirmationResponse.Result.Code == 900.ToString())
+                    else if (changePinConfirmationResponse.Result.Code == "900")
                     {
                         await Page.DisplayAlert("Informação", "Código de segurança inválido. Deve inserir o código de segurança que recebeu no seu telemóvel via SMS", "OK");
                         CloseSpinnerPopUp();
@@ -302,7 +302,7 @@ namespace IxteNo.Mobile.ViewModels
         }
         private void UnauthorizedAction(Model.Service.Result result)
         {
-            if (result.Code == 401.ToString())
+            if (result.Code == "401")
             {
                 if (CredentialServiceBc.DoCredentialsExist())
                 {

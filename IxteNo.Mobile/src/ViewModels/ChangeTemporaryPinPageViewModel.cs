@@ -121,12 +121,12 @@ namespace IxteNo.Mobile.ViewModels
 
                         if (changeTemporaryPinResponse != null)
                         {
-                            if (changeTemporaryPinResponse.Result.Code == 200.ToString())
+                            if (changeTemporaryPinResponse.Result.Code == "200")
                             {
                                 CloseSpinnerPopUp();
                                 await Navigation.PushModalAsync(new ChangePinConfirmationPage(Username, DefinitivePin, changeTemporaryPinResponse.ProcessId));
                             }
-                            else if (changeTemporaryPinResponse.Result.Code == 703.ToString())
+                            else if (changeTemporaryPinResponse.Result.Code == "703")
                             {
                                 await Page.DisplayAlert("Informação", "O Pin temporário introduzido está inválido.", "OK");
                                 CloseSpinnerPopUp();

@@ -216,23 +216,23 @@ namespace IxteNo.Mobile.ViewModels
                         return;
                     }
 
-					if (validateSecurityCode.Code == 1.ToString())
+					if (validateSecurityCode.Code == "1")
 					{
 						CloseSpinnerPopUp();
 						bool isAccountCompletedSuccessfully = true;
 						await Navigation.PushModalAsync(new ActivateCMDSuccessPage(isAccountCompletedSuccessfully));
 					}
-					else if (validateSecurityCode.Code == 8.ToString() || validateSecurityCode.Code == 8.ToString())
+					else if (validateSecurityCode.Code == "8" || validateSecurityCode.Code == "8")
 					{
 						await Page.DisplayAlert("Informação", "O código de segurança introduzido não está correto.", "OK");
 						CloseSpinnerPopUp();
 					}
-					else if (validateSecurityCode.Code == 9.ToString() || validateSecurityCode.Code == 5.ToString())
+					else if (validateSecurityCode.Code == "9" || validateSecurityCode.Code == "5")
 					{
 						await Page.DisplayAlert("Informação", "Excedeu o número de tentativas para introduzir o código de segurança correto, por favor volte ao início.", "OK");
 						CloseSpinnerPopUp();
 					}
-					else if (validateSecurityCode.Code == 2.ToString())
+					else if (validateSecurityCode.Code == "2")
 					{
 						await Page.DisplayAlert("Informação", "Algo correu mal, por favor volte a tentar.", "OK");
 						CloseSpinnerPopUp();

@@ -92,7 +92,7 @@ namespace IxteNo.Mobile.Views
 
                 if (validateOtpFaResponse != null)
                 {
-                    if (validateOtpFaResponse.Result.Code == 200.ToString())
+                    if (validateOtpFaResponse.Result.Code == "200")
                     {
                         List<string> attributesNameList = new List<string>
                         {
@@ -146,7 +146,7 @@ namespace IxteNo.Mobile.Views
 
                             if (CreateAppRegistrationResponse != null)
                             {
-                                if (CreateAppRegistrationResponse.StatusCode.Code == 3.ToString())
+                                if (CreateAppRegistrationResponse.StatusCode.Code == "3")
                                 { 
                                     CredentialServiceBc.SavePropertyAndData("Password", _password);
                                      App.UsedPinForLogin = true;
@@ -173,7 +173,7 @@ namespace IxteNo.Mobile.Views
                                         var fcmRegistrationResponse = _fcmTokenBc.FcmRegistration(session.JsonWebToken, session.MobileNumber,
                                             session.SerialKey, fcmToken.Token, UnauthorizedAction);
 
-                                        if (fcmRegistrationResponse.Code != 401.ToString())
+                                        if (fcmRegistrationResponse.Code != "401")
                                         {
                                             MasterDetailPage MasterDetailPage = new MasterDetailPage()
                                             {
@@ -218,7 +218,7 @@ namespace IxteNo.Mobile.Views
                                         await Navigation.PushModalAsync(MasterDetailPage);
                                     }
                                 }
-                                else if (CreateAppRegistrationResponse.StatusCode.Code != 3.ToString())
+                                else if (CreateAppRegistrationResponse.StatusCode.Code != "3")
                                 {
                                     _activityIndicator.IsVisible = false;
                                     _btnValidate.IsVisible = true;
@@ -255,7 +255,7 @@ namespace IxteNo.Mobile.Views
                             await Navigation.PushModalAsync(masterDetailPage);
                         }
                     }
-                    else if (validateOtpFaResponse.Result.Code == 900.ToString() || validateOtpFaResponse.Result.Code == 500.ToString() || validateOtpFaResponse.Result.Code == 400.ToString())
+                    else if (validateOtpFaResponse.Result.Code == "900" || validateOtpFaResponse.Result.Code == "500" || validateOtpFaResponse.Result.Code == "400")
                     {
                         _activityIndicator.IsVisible = false;
                         _btnValidate.IsVisible = true;
@@ -264,7 +264,7 @@ namespace IxteNo.Mobile.Views
                         _lblErrorMesg.IsVisible = true;
                         _lblErrorMesg.Text = "Ocorreu um erro ao validar o código, por favor tente mais tarde";
                     }
-                    else if(validateOtpFaResponse.Result.Code == 16.ToString())
+                    else if(validateOtpFaResponse.Result.Code == "16")
                     {
                         _activityIndicator.IsVisible = false;
                         _btnValidate.IsVisible = true;
@@ -273,7 +273,7 @@ namespace IxteNo.Mobile.Views
                         _lblErrorMesg.IsVisible = true;
                         _lblErrorMesg.Text = "O código encontra-se expirado";
                     }
-                    else if(validateOtpFaResponse.Result.Code == 17.ToString())
+                    else if(validateOtpFaResponse.Result.Code == "17")
                     {
                         _activityIndicator.IsVisible = false;
                         _btnValidate.IsVisible = true;
@@ -282,7 +282,7 @@ namespace IxteNo.Mobile.Views
                         _lblErrorMesg.IsVisible = true;
                         _lblErrorMesg.Text = "O código introduzido está inválido";
                     }
-                    else if(validateOtpFaResponse.Result.Code == 708.ToString())
+                    else if(validateOtpFaResponse.Result.Code == "708")
                     {
                         _activityIndicator.IsVisible = false;
                         _btnValidate.IsVisible = true;
@@ -343,7 +343,7 @@ namespace IxteNo.Mobile.Views
             _entryOtpCode.IsEnabled = true;
             _lblErrorMesg.IsVisible = true;
 
-            if (result.Code == 401.ToString())
+            if (result.Code == "401")
             {
                 if (CredentialServiceBc.DoCredentialsExist())
                 {

@@ -1248,7 +1248,7 @@ namespace IxteNo.Mobile.Views
 
         private void UnauthorizedAction(Result result)
         {
-            if (result.Code == 401.ToString())
+            if (result.Code == "401")
             {
                 if (CredentialServiceBc.DoCredentialsExist())
                 {
@@ -1265,7 +1265,7 @@ namespace IxteNo.Mobile.Views
 
         private void OtpErrorHandler(Result result)
         {
-            if (result.Code == 401.ToString())
+            if (result.Code == "401")
             {
                 if (CredentialServiceBc.DoCredentialsExist())
                 {
@@ -1282,7 +1282,7 @@ namespace IxteNo.Mobile.Views
 
         private void AuthorizationServerErrorHandler(Result result)
         {
-            if (result.Code == 401.ToString())
+            if (result.Code == "401")
             {
                 if (CredentialServiceBc.DoCredentialsExist())
                 {

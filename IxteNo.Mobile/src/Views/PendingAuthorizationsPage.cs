@@ -867,7 +867,7 @@ namespace IxteNo.Mobile.Views
         
         private void UnauthorizedAction(Result result)
         {
-            if (result.Code == 401.ToString())
+            if (result.Code == "401")
             {
                 if (CredentialServiceBc.DoCredentialsExist())
                 {
@@ -883,7 +883,7 @@ namespace IxteNo.Mobile.Views
         
         private void AuthorizationServerError(Result result)
         {
-            if (result.Code == 401.ToString())
+            if (result.Code == "401")
             {
                 if (CredentialServiceBc.DoCredentialsExist())
                 {

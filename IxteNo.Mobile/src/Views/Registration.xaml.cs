@@ -55,7 +55,7 @@ namespace IxteNo.Mobile.Views
                             var response = _sessionBc.GenerateSecretKey(UnauthorizedAction);
                             if (response != null)
                             {
-                                if (response.StatusCode.Code == 3.ToString())
+                                if (response.StatusCode.Code == "3")
                                 {
                                     var session = _sessionBc.Get();
                                     session.SecretKey = response.SecretKey;
@@ -323,7 +323,7 @@ namespace IxteNo.Mobile.Views
             
             if (authenticateFaResponse != null)
             {
-                if (authenticateFaResponse.Result.Code == 200.ToString()) //200
+                if (authenticateFaResponse.Result.Code == "200") //200
                 {
                     if (_jwtAuthenticationRepository.HasAny())
                     {
@@ -336,30 +336,30 @@ namespace IxteNo.Mobile.Views
 
                     await Navigation.PushModalAsync(new ConfirmOtpCode(username, password));
                 }
-                else if (authenticateFaResponse.Result.Code == 900.ToString() ||
-                         authenticateFaResponse.Result.Code == 500.ToString() ||
-                         authenticateFaResponse.Result.Code == 1.ToString()) ///General
+                else if (authenticateFaResponse.Result.Code == "900" ||
+                         authenticateFaResponse.Result.Code == "500" ||
+                         authenticateFaResponse.Result.Code == "1") ///General
                 {
 	                AuthenticateFaErrorAction("Algo correu mal, por favor tente mais tarde");
                 }
-                else if (authenticateFaResponse.Result.Code == 2.ToString()) //General
+                else if (authenticateFaResponse.Result.Code == "2") //General
                 {
 	                AuthenticateFaErrorAction("Os campos não podem estar vazios");
                 }
-                else if (authenticateFaResponse.Result.Code == 5.ToString() || authenticateFaResponse.Result.Code == 703.ToString()) //PIN
+                else if (authenticateFaResponse.Result.Code == "5" || authenticateFaResponse.Result.Code == "703") //PIN
                 {
 	                AuthenticateFaErrorAction("O pin introduzido está inválido");
                 }
-                else if (authenticateFaResponse.Result.Code == 6.ToString()) //Telemovel
+                else if (authenticateFaResponse.Result.Code == "6") //Telemovel
                 {
 	                AuthenticateFaErrorAction("O número de telemóvel introduzido está inválido");
                 }
-                else if (authenticateFaResponse.Result.Code == 4.ToString())
+                else if (authenticateFaResponse.Result.Code == "4")
                 {
                     AuthenticateFaErrorAction("Registo inexistente na CMD");
                 }
 
-                else if (authenticateFaResponse.Result.Code == 819.ToString()) //Pin temporário
+                else if (authenticateFaResponse.Result.Code == "819") //Pin temporário
                 {
                     _activityIndicator.IsVisible = false;
                     _activityIndicator.IsRunning = false;
@@ -395,7 +395,7 @@ namespace IxteNo.Mobile.Views
             _activityIndicator.IsRunning = false;
             _buttonNext.IsVisible = true;
             
-            if (result.Code == 401.ToString())
+            if (result.Code == "401")
             {
                 //Verificar se existe credenciais no Keychain/Keystore encriptadas, e apagar
                 if (CredentialServiceBc.DoCredentialsExist())

@@ -844,7 +844,7 @@ namespace IxteNo.Mobile.Views
 
             _activityIndicator.IsRunning = true;
             _activityIndicator.IsVisible = false;
-            if (result.Code == 401.ToString())
+            if (result.Code == "401")
             {
                 if (CredentialServiceBc.DoCredentialsExist()) // delete previous credentials (if any)
                 {
