@@ -137,7 +137,7 @@ namespace IxteNo.Mobile.ViewModels
         private INordavan nordavanService;
         private IPhotoOverlay photoOverlayService;
 
-        private MediaFile aux;
+        private MediaFile frontPhoto;
         private MediaFile documentPhoto;
 
         private string frontCCFilename = null;
@@ -349,12 +349,12 @@ namespace IxteNo.Mobile.ViewModels
             }
             else if (Device.RuntimePlatform == "iOS")
             {
-                if (aux != null)
+                if (frontPhoto != null)
                 {
-                    nordavanService.DeletePhoto(aux.Path);
+                    nordavanService.DeletePhoto(frontPhoto.Path);
                     if (!string.IsNullOrEmpty(frontCCFilename))
                     {
-                        nordavanService.DeletePhoto(aux.Path.Replace(frontCCFilename, "") + "Compressedcc_front.jpg");
+                        nordavanService.DeletePhoto(frontPhoto.Path.Replace(frontCCFilename, "") + "Compressedcc_front.jpg");
                     }
                 }
 
@@ -441,7 +441,7 @@ namespace IxteNo.Mobile.ViewModels
                     () => fileService.GetPictureStream(frontCCFilename, "autenticacao.Gov"),
                     () => fileService.GetPictureStream(frontCCFilename, "autenticacao.Gov"),
                     fileService.GetPictureLocation(frontCCFilename, "autenticacao.Gov"));
-                    aux = this.documentPhoto;
+                    frontPhoto = this.documentPhoto;
 
                     if (!fileService.FileExists(frontCCFilename, "autenticacao.Gov")){
                         Device.BeginInvokeOnMainThread(async () =>
@@ -507,9 +507,9 @@ namespace IxteNo.Mobile.ViewModels
                     CloseSpinnerPopUp();
                     return;
                 }
-                aux = documentPhoto;
+                frontPhoto = documentPhoto;
 
-                iosFolderPath = aux.Path.Split(new[] { "cc_front" }, StringSplitOptions.None)[0];
+                iosFolderPath = frontPhoto.Path.Split(new[] { "cc_front" }, StringSplitOptions.None)[0];
                 CloseSpinnerPopUp();
 
                 ShowInfoForBackOfCard();
@@ -654,11 +654,11 @@ namespace IxteNo.Mobile.ViewModels
                 join2cmdData = _joinToCMDDataRepository.Get();
                 if (Device.RuntimePlatform == "Android")
                 {
-                    join2cmdData.PhotoPath = this.aux.AlbumPath.Replace(frontCCFilename, "");
+                    join2cmdData.PhotoPath = this.frontPhoto.AlbumPath.Replace(frontCCFilename, "");
                 }
                 else if (Device.RuntimePlatform == "iOS")
                 {
-                    join2cmdData.PhotoPath = this.aux.Path.Replace(frontCCFilename, "");
+                    join2cmdData.PhotoPath = this.frontPhoto.Path.Replace(frontCCFilename, "");
                 }
                 _joinToCMDDataRepository.Update(join2cmdData);
             }
@@ -696,7 +696,7 @@ namespace IxteNo.Mobile.ViewModels
                     
                     if (imageWasCompressed)
                     {
-                        bool cena = CheckImageSize("/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/Compressedcc_front.jpg", "/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/Compressedcc_back.jpg");
+                        CheckImageSize("/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/Compressedcc_front.jpg", "/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/Compressedcc_back.jpg");
                         frontFile = nordavanService.ConvertImageIntoBase64(
                             "/storage/emulated/0/Android/data/pt.ixteno/files/Pictures/autenticacao.Gov/Compressedcc_front.jpg");
                         backFile = nordavanService.ConvertImageIntoBase64(
@@ -749,7 +749,7 @@ namespace IxteNo.Mobile.ViewModels
             });
             if (validateDocResponse != null)
             {
-                GetValidatedocumentResponsePoolingResponse aux = new GetValidatedocumentResponsePoolingResponse
+                GetValidatedocumentResponsePoolingResponse validateDocResponseAsPooling = new GetValidatedocumentResponsePoolingResponse
                 {
                     Code = validateDocResponse.Code,
                     Message = validateDocResponse.Message,
@@ -758,12 +758,12 @@ namespace IxteNo.Mobile.ViewModels
 
                 if (validateDocResponse.ApiErrorType == ApiErrorType.BlockedUser)
                 {
-                    await Navigation.PushModalAsync(new CitizenCardReadingSuccessPage(aux, null, ErrorType.BlockedUser), true);
+                    await Navigation.PushModalAsync(new CitizenCardReadingSuccessPage(validateDocResponseAsPooling, null, ErrorType.BlockedUser), true);
                     return;
                 }
                 else if (validateDocResponse.ApiErrorType == ApiErrorType.ExceedLivenessTokenAmount)
                 {
-                    await Navigation.PushModalAsync(new CitizenCardReadingSuccessPage(aux, null, ErrorType.ExceedLivenessTokenAmount), true);
+                    await Navigation.PushModalAsync(new CitizenCardReadingSuccessPage(validateDocResponseAsPooling, null, ErrorType.ExceedLivenessTokenAmount), true);
                     return;
                 }
                 
@@ -774,7 +774,7 @@ namespace IxteNo.Mobile.ViewModels
                     {
                         Status = false
                     };
-                    await Navigation.PushModalAsync(new CitizenCardReadingSuccessPage(aux, null, ErrorType.ExceedLivenessAttempts), true);
+                    await Navigation.PushModalAsync(new CitizenCardReadingSuccessPage(validateDocResponseAsPooling, null, ErrorType.ExceedLivenessAttempts), true);
                     ShowInfoForFrontOfCard();
                     return;
                 }
@@ -1003,7 +1003,7 @@ namespace IxteNo.Mobile.ViewModels
             }
             else if (so == "ios")
             {
-                beforeFrontSize = nordavanService.GetFileInfo(aux.Path, "MB");
+                beforeFrontSize = nordavanService.GetFileInfo(frontPhoto.Path, "MB");
                 beforeBackSize = nordavanService.GetFileInfo(documentPhoto.Path, "MB");
             }
 
@@ -1018,7 +1018,7 @@ namespace IxteNo.Mobile.ViewModels
                 }
                 else if (so == "ios")
                 {
-                    nordavanService.ImageCompression(aux.Path, iosFolderPath, "Compressedcc_front", percentage);
+                    nordavanService.ImageCompression(frontPhoto.Path, iosFolderPath, "Compressedcc_front", percentage);
                     nordavanService.ImageCompression(documentPhoto.Path, iosFolderPath, "Compressedcc_back", percentage);
                     afterFrontSize = nordavanService.GetFileInfo(iosFolderPath + "Compressedcc_front", "MB");
                     afterBackSize = nordavanService.GetFileInfo(iosFolderPath + "Compressedcc_back", "MB");
@@ -1041,7 +1041,7 @@ namespace IxteNo.Mobile.ViewModels
             }
             else if (so == "ios")
             {
-                nordavanService.ImageCompression(aux.Path, iosFolderPath, "Compressedcc_front", CalculateImageQuality(beforeFrontSize));
+                nordavanService.ImageCompression(frontPhoto.Path, iosFolderPath, "Compressedcc_front", CalculateImageQuality(beforeFrontSize));
                 nordavanService.ImageCompression(documentPhoto.Path, iosFolderPath, "Compressedcc_back", CalculateImageQuality(beforeBackSize));    
             }
         }
