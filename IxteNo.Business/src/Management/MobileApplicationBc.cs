@@ -89,9 +89,9 @@ namespace IxteNo.Business.Management
                     else if (serviceResult.statusCode == "308")
                     {
                         var generateSecretKeySuccessfully = _sessionBc.GenerateSecretKey(
-                            new Action<Result>(erroHandler =>
+                            new Action<Result>(error =>
                             {
-                                if (erroHandler.Code == "401")
+                                if (error.Code == "401")
                                 {
                                     if (CredentialServiceBc.DoCredentialsExist())
                                     {

@@ -280,7 +280,7 @@ namespace IxteNo.Mobile.Views
             {
                 if (getOtpOnline.HasAuthenticationProcess == false)
                 {
-                    Miscellaneous newMmiscellaneous = new Miscellaneous()
+                    Miscellaneous newMiscellaneous = new Miscellaneous()
                     {
                         SecurityCode = getOtpOnline.Otp,
                         ServiceProviderName = getOtpOnline.ServiceProvider,
@@ -301,10 +301,10 @@ namespace IxteNo.Mobile.Views
                     }
                     else
                     {
-                        _miscellaneousBc.Insert(newMmiscellaneous);
+                        _miscellaneousBc.Insert(newMiscellaneous);
                     }
 
-                    if (newMmiscellaneous.SecurityCode == "Não foi possível obter o código de segurança")
+                    if (newMiscellaneous.SecurityCode == "Não foi possível obter o código de segurança")
                     {
                         circularProgressControl.Progress = 0;
                         _lblOtpCode.FontSize = 15;

@@ -194,15 +194,15 @@ namespace IxteNo.Mobile.Views
         /// <returns>The otp code for online.</returns>
         private async Task<string> GetOtpOnline()
         {
-            var isConnected = await _mobileApplicationBc.GetOtpOnline(UnauthorizedAction);
-            if (isConnected != null)
+            var otpResponse = await _mobileApplicationBc.GetOtpOnline(UnauthorizedAction);
+            if (otpResponse != null)
             {
-                if (isConnected.HasAuthenticationProcess == false)
+                if (otpResponse.HasAuthenticationProcess == false)
                 {
                     _lblOtpCode.FontSize = 35;
-                    _lblOtpCode.Text = isConnected.Otp;
+                    _lblOtpCode.Text = otpResponse.Otp;
 
-                    _lblServiceProvider.Text = isConnected.ServiceProvider;
+                    _lblServiceProvider.Text = otpResponse.ServiceProvider;
 
                     if (_lblServiceProvider.Text != null && _lblServiceProvider.Text != "" && _lblServiceProvider.Text.Contains("Assinatura de documento:")==false)
                     {
@@ -211,7 +211,7 @@ namespace IxteNo.Mobile.Views
                         BtnGenerateOtp.IsVisible = false;
 
                         _gridForButtons.IsVisible = true;
-						if (isConnected.isEIDASAuthentication == true)
+						if (otpResponse.isEIDASAuthentication == true)
 						{
 							BtnBiometricAuth.IsVisible = false;
 
@@ -231,7 +231,7 @@ namespace IxteNo.Mobile.Views
 
                 }
 
-                return isConnected.Otp;
+                return otpResponse.Otp;
             }
 
             return null;
