@@ -26,7 +26,7 @@ namespace IxteNo.Mobile.Views
         {
             NavigationPage.SetHasNavigationBar(this, false);
             this.Content = LayoutBuilder();
-            this.OnTimer(this._miscellaneousBc.Get().InvalidTopt);
+            this.OnTimer(this._miscellaneousBc.Get()?.InvalidTopt ?? DateTime.MinValue);
             Device.StartTimer(TimeSpan.FromSeconds(0.02), OnTimer);
 
         }

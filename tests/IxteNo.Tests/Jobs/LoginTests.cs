@@ -105,6 +105,19 @@ namespace IxteNo.Tests.Jobs
         }
 
         [Fact]
+        public void OfflineWithNoCodeStoredYetThePageComputesOne()
+        {
+            LogIn();
+            Phone.Do("net off");
+            Phone.Do("sleep");
+            new MiscellaneousBc().DeleteAll();
+            Phone.Do("resume");
+            EnterPin(Pin);
+            On<OtpCodeOfflinePage>();
+            Assert.Contains(ShownCode(), OfflineCodes());
+        }
+
+        [Fact]
         public void WithTheNetworkBackGerarOpensTheOnlineCodeWhoseIconOpensTheMenu()
         {
             LogIn();
