@@ -56,7 +56,7 @@ namespace IxteNo.Business.Management
 
                 int failedAttempts = miscellaneous.FailedAttemptsPin + 1;
 
-                switch (failedAttempts)
+                switch (Math.Min(failedAttempts, 10))
                 {
                     case 3:
                         isBlocked = true;
@@ -88,6 +88,7 @@ namespace IxteNo.Business.Management
                         break;
                     case 10:
                         isBlocked = true;
+                        timSeconds = 1440;
                         break;
                 }
 
@@ -221,7 +222,14 @@ namespace IxteNo.Business.Management
                 IsBlocked = validSession.IsBlocked,
                 ServiceProviderName = serviceProviderName,
                 SecurityCode = securityCode,
-                InvalidOtp = invalidOtp
+                InvalidOtp = invalidOtp,
+                InvalidTopt = validSession.InvalidTopt,
+                IsPushNotification = validSession.IsPushNotification,
+                PushNotificationType = validSession.PushNotificationType,
+                PushNotificationRequestNumber = validSession.PushNotificationRequestNumber,
+                OutdatedPushNotification = validSession.OutdatedPushNotification,
+                SamlProcessRef = validSession.SamlProcessRef,
+                MobileNumber = validSession.MobileNumber
             };
 
             return miscellaneousData.Update(miscellaneous);

@@ -61,6 +61,16 @@ namespace IxteNo.Tests.Data
             miscellaneousBc.IncreaseFailedAttempt();
             var afterSuccess = miscellaneousBc.Get();
             Assert.Equal((1, false, "123456"), (afterSuccess.FailedAttemptsPin, afterSuccess.IsBlocked, afterSuccess.SecurityCode));
+
+            // From the tenth failure on, each one blocks again.
+            for (var failures = 9; failures <= 10; failures++)
+            {
+                afterSuccess.FailedAttemptsPin = failures;
+                afterSuccess.IsBlocked = false;
+                miscellaneousBc.Update(afterSuccess);
+                miscellaneousBc.IncreaseFailedAttempt();
+                Assert.False(miscellaneousBc.CanAuthenticate());
+            }
         }
 
         [Fact]
@@ -87,6 +97,16 @@ namespace IxteNo.Tests.Data
 
             var stored = miscellaneousBc.Get();
             Assert.Equal(("654321", expiry, "otp-1"), (stored.SecurityCodeTopt, stored.InvalidTopt, stored.SecurityCode));
+
+            // A new online code keeps the offline code's expiry and a push message not yet opened.
+            stored.IsPushNotification = true;
+            stored.PushNotificationType = Model.Enum.PushNotificationType.Authorization;
+            stored.PushNotificationRequestNumber = "request-1";
+            miscellaneousBc.Update(stored);
+            miscellaneousBc.Update("otp-2", null, expiry.AddMinutes(4));
+            stored = miscellaneousBc.Get();
+            Assert.Equal(("otp-2", expiry, true, Model.Enum.PushNotificationType.Authorization, "request-1"),
+                (stored.SecurityCode, stored.InvalidTopt, stored.IsPushNotification, stored.PushNotificationType, stored.PushNotificationRequestNumber));
         }
 
         [Fact]
