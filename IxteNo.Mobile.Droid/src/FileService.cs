@@ -84,9 +84,11 @@ namespace IxteNo.Mobile.Droid
             }
             catch (System.IO.FileNotFoundException)
             {
+                throw;
             }
             catch (System.IO.IOException)
             {
+                throw;
             }
         }
 
